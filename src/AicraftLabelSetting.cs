@@ -1,0 +1,4 @@
+/// <summary>
+/// Member order fixes the int values, so append new members only.
+/// </summary>
+public enum AicraftLabelSetting {alwaysOn, clickOn};

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// Go-around route for 33. It holds the single exit waypoint under "Arr_33", taken at the
+/// aircraft's own elevation.
+/// </summary>
+public class Path_CH_GoAround_33 : AircraftPath
+{
+    Transform pathPoint;
+    public Path_CH_GoAround_33()
+    {
+        
+    }
+
+    protected override void Awake()
+    {
+        Go();
+
+        path = "Arr_33";
+
+        pathPoint = GameObject.Find(path + "/goAroundEndOfPath").transform;
+        goAroundEndOfPath = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        waypointList = new System.Collections.Generic.List<Waypoint>();
+        waypointList.Add(goAroundEndOfPath);
+        aircraft.runwayUsing = "99C";
+        aircraft.runwayCrossing = "99C";
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Go-around for 01R: a single point at the end of the arrival path, kept at aircraft.elevation.
+/// </summary>
+public class Path_SF_GoAround_01R : AircraftPath
+{
+	private Transform pathPoint;
+
+    protected override void Awake()
+    {
+		base.Go();
+        path = "Arr_01R";
+
+		pathPoint = GameObject.Find (path + "/goAroundEndOfPath").transform;
+		goAroundEndOfPath = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+		waypointList = new System.Collections.Generic.List<Waypoint>();
+		waypointList.Add(goAroundEndOfPath);
+
+		// The same code, 99C, fills both the runway used and the runway crossed.
+		aircraft.runwayUsing = "99C";
+		aircraft.runwayCrossing = "99C";
+    }
+}

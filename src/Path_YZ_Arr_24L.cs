@@ -1,0 +1,436 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// Arrival path for runway 24L. Awake reads every waypoint from scene objects by path name, so each
+/// named child must exist under "Arr_24L" or "all" or the Find call returns null and the .transform
+/// access throws.
+/// </summary>
+public class Path_YZ_Arr_24L : AircraftPath
+{
+    Transform pathPoint;
+    public Path_YZ_Arr_24L()
+    {
+    }
+
+    protected override void Awake()
+    {
+        // Runs the base setup before any waypoint is read, because the elevation values and the
+        // aircraft reference used below come from the aircraft object; moving this later would
+        // read them before they are ready.
+        base.Go();
+        // Heading of the runway in degrees. The cone test in checkForCone compares the bearing to
+        // the final point against windows of 166 to 286 and 126 to 326, which are 226 plus or
+        // minus 60 and plus or minus 100.
+        runwayAlignment = 226f;
+
+        // Prefix for every runway-specific lookup below, so renaming the scene parent means
+        // changing this string too.
+        path = "Arr_24L";
+
+        // The six circuit points keep the scene object's own height, unlike the final and ground
+        // points below, which take the aircraft's current elevation.
+        pathPoint = GameObject.Find(path + "/ld").transform;
+        ld = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/lb").transform;
+        lb = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/finalLb").transform;
+        finalLb = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/rd").transform;
+        rd = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/rb").transform;
+        rb = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/finalRb").transform;
+        finalRb = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/final").transform;
+        // The final, threshold, runway and taxi points use aircraft.elevation for Y, not the scene
+        // height. This must run before elevation is reset to 0 at the end of Awake, or every one
+        // of them would sit at height 0.
+        final = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/final2").transform;
+        final2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/final3").transform;
+        final3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/threshold").transform;
+        threshold = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/delayDeceleration").transform;
+        delayDeceleration = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/decelerateForExit").transform;
+        decelerateForExit = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/exit").transform;
+        exit = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/makeAircraftATaxiIn").transform;
+        makeAircraftATaxiIn = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/holdForOther1").transform;
+        holdForOther1 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/pastHoldForOther1").transform;
+        pastHoldForOther1 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/holdForOther2").transform;
+        holdForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
+        pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/holdForOther3").transform;
+        holdForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/pastHoldForOther3").transform;
+        pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/holdForOther4").transform;
+        holdForOther4 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/pastHoldForOther4").transform;
+        pastHoldForOther4 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/turn1").transform;
+        turn1 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/turn2").transform;
+        turn2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/turn3").transform;
+        turn3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find(path + "/turn4").transform;
+        turn4 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find(path + "/parkingQueue").transform;
+        parkingQueue = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        // Points under "all" are shared by every path; only the ones named in addGateWaypoints are
+        // used for routing from this runway.
+        pathPoint = GameObject.Find("all/outer1").transform;
+        outer1 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer2").transform;
+        outer2 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer3").transform;
+        outer3 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer4").transform;
+        outer4 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer5").transform;
+        outer5 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer6").transform;
+        outer6 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer7").transform;
+        outer7 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer8").transform;
+        outer8 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer9").transform;
+        outer9 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer10").transform;
+        outer10 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer11").transform;
+        outer11 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer12").transform;
+        outer12 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer13").transform;
+        outer13 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer14").transform;
+        outer14 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer15").transform;
+        outer15 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer16").transform;
+        outer16 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer17").transform;
+        outer17 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer18").transform;
+        outer18 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer19").transform;
+        outer19 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer20").transform;
+        outer20 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer21").transform;
+        outer21 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer22").transform;
+        outer22 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer23").transform;
+        outer23 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer24").transform;
+        outer24 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer25").transform;
+        outer25 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer26").transform;
+        outer26 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer27").transform;
+        outer27 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer28").transform;
+        outer28 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/outer29").transform;
+        outer29 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+
+        pathPoint = GameObject.Find("all/inner1").transform;
+        inner1 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner2").transform;
+        inner2 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner3").transform;
+        inner3 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner4").transform;
+        inner4 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner5").transform;
+        inner5 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner6").transform;
+        inner6 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner7").transform;
+        inner7 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner8").transform;
+        inner8 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner9").transform;
+        inner9 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner10").transform;
+        inner10 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner11").transform;
+        inner11 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner12").transform;
+        inner12 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/inner13").transform;
+        inner13 = new Waypoint(pathPoint.position.x, pathPoint.position.y, pathPoint.position.z, pathPoint.name);
+
+        // Gate alignment points also take aircraft.elevation, so they follow the same ordering
+        // rule as the final points.
+        pathPoint = GameObject.Find("all/gateAlign1").transform;
+        gateAlign1 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign2").transform;
+        gateAlign2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign3").transform;
+        gateAlign3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign4").transform;
+        gateAlign4 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign5").transform;
+        gateAlign5 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign6").transform;
+        gateAlign6 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign7").transform;
+        gateAlign7 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign8").transform;
+        gateAlign8 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign9").transform;
+        gateAlign9 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign10").transform;
+        gateAlign10 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign11").transform;
+        gateAlign11 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pathPoint = GameObject.Find("all/gateAlign12").transform;
+        gateAlign12 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+
+        // Each gate stop is shifted by aircraft type along a fixed stand heading, which differs
+        // per gate. Gates 11 and 12 share 175 degrees; the other gates each have their own
+        // heading.
+        pathPoint = GameObject.Find("all/gateStop1").transform;
+        gateStop1 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 270f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 270f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop2").transform;
+        gateStop2 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 270f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 270f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop3").transform;
+        gateStop3 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 337f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 337f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop4").transform;
+        gateStop4 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 21f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 21f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop5").transform;
+        gateStop5 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 1f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 1f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop6").transform;
+        gateStop6 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 69f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 69f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop7").transform;
+        gateStop7 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 356f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 356f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop8").transform;
+        gateStop8 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 93f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 93f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop9").transform;
+        gateStop9 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 29f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 29f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop10").transform;
+        gateStop10 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 92f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 92f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop11").transform;
+        gateStop11 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 175f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 175f), pathPoint.name);
+        pathPoint = GameObject.Find("all/gateStop12").transform;
+        gateStop12 = new Waypoint(AdjustPositionByAngle.adjustGateStopX(pathPoint.position.x, aircraft.aircraftType, 175f), aircraft.elevation, AdjustPositionByAngle.
+            adjustGateStopZ(pathPoint.position.z, aircraft.aircraftType, 175f), pathPoint.name);
+
+        // A fresh list is built here. The circuit points go in first, so that checkForCone can
+        // drop leading entries by index.
+        waypointList = new List<Waypoint>();
+
+        // This must run before checkForCone, which removes from index 0 and assumes the nearest
+        // circuit points sit at the head of the list.
+        addNearestCircuitPointsToList();
+
+        // This must run before the final and taxi points are appended. Otherwise RemoveAt(0) would
+        // still act on the circuit points, but only if they are present; on an empty list it
+        // throws.
+        checkForCone();
+
+        // These are the approach, rollout, exit and taxi-in points, in the order they are flown.
+        // Gate points are appended later by addGateWaypoints, after parkingQueue.
+        waypointList.AddRange(new Waypoint[]
+        {
+            final,
+            final2,
+            final3,
+            threshold,
+            delayDeceleration,
+            decelerateForExit,
+            exit,
+            makeAircraftATaxiIn,
+            turn1,
+            turn2,
+            turn3,
+            turn4,
+            parkingQueue
+        });
+
+        // This reset comes after every point that copies aircraft.elevation has been built; those
+        // Waypoints already hold the earlier value.
+        aircraft.elevation = 0f;
+        aircraft.apron = 1;
+
+        aircraft.runwayUsing = "24L";
+        // Runway crossing names for this route. The values are kept exactly as they stand.
+        aircraft.runwayCrossing = "hhh";
+        aircraft.runwayCrossing2 = "jjj";
+        aircraft.runwayCrossing3 = "kkk";
+    }
+
+    protected override void Update()
+    {
+        base.Update();
+    }
+
+    /// <summary>
+    /// Appends the taxi route from parkingQueue to the assigned gate. Every route starts at outer12
+    /// and ends with that gate's align then stop point. An unknown gate number adds nothing, so the
+    /// list ends at parkingQueue.
+    /// </summary>
+    public override void addGateWaypoints()
+    {
+        switch (aircraft.gate)
+        {
+            case 1:
+                // Gates 1 to 3 go through the inner points in falling order, one fewer inner point
+                // per gate. For example, gate 3 stops after inner3.
+                waypointList.Add(outer12);
+                waypointList.Add(inner3);
+                waypointList.Add(inner2);
+                waypointList.Add(inner1);
+                waypointList.Add(gateAlign1);
+                waypointList.Add(gateStop1);
+                break;
+            case 2:
+                waypointList.Add(outer12);
+                waypointList.Add(inner3);
+                waypointList.Add(inner2);
+                waypointList.Add(gateAlign2);
+                waypointList.Add(gateStop2);
+                break;
+            case 3:
+                waypointList.Add(outer12);
+                waypointList.Add(inner3);
+                waypointList.Add(gateAlign3);
+                waypointList.Add(gateStop3);
+                break;
+            case 4:
+                waypointList.Add(outer12);
+                waypointList.Add(gateAlign4);
+                waypointList.Add(gateStop4);
+                break;
+            case 5:
+                waypointList.Add(outer12);
+                waypointList.Add(outer29);
+                waypointList.Add(gateAlign5);
+                waypointList.Add(gateStop5);
+                break;
+            case 6:
+                waypointList.Add(outer12);
+                waypointList.Add(outer14);
+                waypointList.Add(gateAlign6);
+                waypointList.Add(gateStop6);
+                break;
+            case 7:
+                waypointList.Add(outer12);
+                waypointList.Add(outer14);
+                waypointList.Add(gateAlign7);
+                waypointList.Add(gateStop7);
+                break;
+            case 8:
+                waypointList.Add(outer12);
+                waypointList.Add(outer25);
+                waypointList.Add(gateAlign8);
+                waypointList.Add(gateStop8);
+                break;
+            case 9:
+                waypointList.Add(outer12);
+                waypointList.Add(outer25);
+                waypointList.Add(gateAlign9);
+                waypointList.Add(gateStop9);
+                break;
+            // Gates 10 to 12 branch off at outer18. Gate 10 takes outer23 and inner11; gates 11
+            // and 12 share outer26 and inner13 and differ only in the final align and stop.
+            case 10:
+                waypointList.Add(outer12);
+                waypointList.Add(outer18);
+                waypointList.Add(outer23);
+                waypointList.Add(inner11);
+                waypointList.Add(gateAlign10);
+                waypointList.Add(gateStop10);
+                break;
+            case 11:
+                waypointList.Add(outer12);
+                waypointList.Add(outer18);
+                waypointList.Add(outer26);
+                waypointList.Add(inner13);
+                waypointList.Add(gateAlign11);
+                waypointList.Add(gateStop11);
+                break;
+            case 12:
+                waypointList.Add(outer12);
+                waypointList.Add(outer18);
+                waypointList.Add(outer26);
+                waypointList.Add(inner13);
+                waypointList.Add(gateAlign12);
+                waypointList.Add(gateStop12);
+                break;
+            default:
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Picks the joining leg from the bearing to the final point. Within 60 degrees of the runway
+    /// heading, two leading circuit points are removed. Within 100 degrees, one is removed.
+    /// Otherwise the full downwind list is kept.
+    /// </summary>
+    public override void checkForCone()
+    {
+        // Downwind is the default; it stays only when neither cone matches.
+        aircraft.flightPhase = FlightPhase.downWind;
+
+        // For example, a bearing of 200 is inside 166 to 286, so two points are dropped and the
+        // phase becomes baseLeg. A bearing of 300 fails this test but passes the wider one, so
+        // only one point is dropped. Both bounds are exclusive.
+        if (directPoint(final) > 166f && directPoint(final) < 286f)
+        {
+            // Index 0 is removed twice because the list shifts after each removal; this drops the
+            // first two entries.
+            waypointList.RemoveAt(0);
+            waypointList.RemoveAt(0);
+            aircraft.flightPhase = FlightPhase.baseLeg;
+        }
+        else if (directPoint(final) > 126f && directPoint(final) < 326f)
+        {
+            waypointList.RemoveAt(0);
+            aircraft.flightPhase = FlightPhase.baseLeg;
+        }
+
+        // This is cleared on every call, whichever leg is chosen.
+        aircraft.changingRunways = false;
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Large is 0 and therefore the default radar size when unset.
+/// </summary>
+public enum RadarSize
+{
+    Large, Small
+}
