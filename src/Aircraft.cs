@@ -2923,7 +2923,7 @@ public class Aircraft : MonoBehaviour
 
         // Only the listed jet types play the reverser sound.
         if (aircraftType == AircraftType.A320 || 
-            aircraftType == AircraftType.A330 || 
+            aircraftType == AircraftType.A340 || 
             aircraftType == AircraftType.A380 || 
             aircraftType == AircraftType.B737 ||
             aircraftType == AircraftType.B747 || 

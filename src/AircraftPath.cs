@@ -270,7 +270,7 @@ public class AircraftPath : MonoBehaviour {
 	/// stop on arrival; 42 for an arrival with two waypoints left; 28 for parkingQueue.
 	/// </summary>
 	public void activePointHitTest () {
-		if (aircraft.flightPhase == FlightPhase.downwind ||
+		if (aircraft.flightPhase == FlightPhase.downWind ||
 		    	aircraft.flightPhase == FlightPhase.baseLeg ||
 			aircraft.flightPhase == FlightPhase.final ||
 			aircraft.flightPhase == FlightPhase.climbout ||

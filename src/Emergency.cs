@@ -1,26 +1,9 @@
 using System;
 using System.Xml.Serialization;
-using Common;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-
-public enum EmergencyType
-{
-    birdstrike,
-    blown_tire,
-    cheetah,
-    crash,
-    engine_failure,
-    engine_fire,
-    fire_on_board,
-    fuel,
-    hydraulic,
-    medical_issue,
-    pressurization,
-    runway_excursion
-}
 
 /// <summary>
 /// Picks one flight out of every N eligible flights and turns it into an emergency, then schedules
@@ -153,7 +136,7 @@ public class Emergency : MonoBehaviour
 
         // For example, with rate 2 at Kingston, the count hits 8 and triggers, then resets, so an
         // emergency comes every eighth eligible flight instead of every twentieth.
-        if (GameManager.emergencyRate == 1 && GameManager.airport == Airport.kingston && countForRandomEmergency == 12)
+        if (GameManager.emergencyRate == 1 && GameManager.airport == Airport.KingstonJamaica && countForRandomEmergency == 12)
         {
             aircraftGameObject = ac;
 
@@ -162,7 +145,7 @@ public class Emergency : MonoBehaviour
             countForRandomEmergency = 0;
         }
 
-        if (GameManager.emergencyRate == 2 && GameManager.airport == Airport.kingston && countForRandomEmergency == 8)
+        if (GameManager.emergencyRate == 2 && GameManager.airport == Airport.KingstonJamaica && countForRandomEmergency == 8)
         {
             aircraftGameObject = ac;
 
@@ -171,7 +154,7 @@ public class Emergency : MonoBehaviour
             countForRandomEmergency = 0;
         }
 
-        if (GameManager.emergencyRate == 3 && GameManager.airport == Airport.kingston && countForRandomEmergency == 4)
+        if (GameManager.emergencyRate == 3 && GameManager.airport == Airport.KingstonJamaica && countForRandomEmergency == 4)
         {
             aircraftGameObject = ac;
 

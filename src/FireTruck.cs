@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Common;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Common;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -9,6 +9,7 @@ public enum GameMode
     timeTrial20,
     move100,
     fire,
-    largeFire
+    largeFire,
+    Training
 
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic; 
-using Vectrosity; 
 
 public class Path_CH_Dep_28R : AircraftPath 
 {

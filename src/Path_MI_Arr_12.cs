@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UnityStandardAssets.Vehicles.Aeroplane;
-using UnityStandardAssets.Utility;
 
 /// <summary>
 /// This class sets up arrival route Arr_12. Awake builds the runway 12 approach and taxi points and

@@ -41,7 +41,7 @@ public class UIControl_ChooseGameMode : MonoBehaviour {
             emergenciesOption.SetActive(false);
             noEmergenciesText.text = "Emergencies are not available at Lukla Airport.";
         }
-        else if (GameManager.airport == Airport.LondonUK) {
+        else if (GameManager.airport == Airport.KingstonJamaica) {
             print("london chosen");            
             // Hidden first and shown again below only if the ownership check passes, so with
             // nothing owned the "buy" message stays visible.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Prime31.MessageKit;
 
 /// <summary>
 /// Picks aircraft on screen: left tap opens the nearest aircraft's panel, a tap in the lower-right
