@@ -61,7 +61,27 @@ namespace UnityEngine.Networking
 
     internal static class WebClient
     {
-        static readonly HttpClient http = new HttpClient(new HttpClientHandler { AutomaticDecompression = System.Net.DecompressionMethods.All }) { Timeout = TimeSpan.FromSeconds(20) };
+        static readonly HttpClient http = new HttpClient(new HttpClientHandler { AutomaticDecompression = System.Net.DecompressionMethods.All, UseProxy = false }) { Timeout = TimeSpan.FromSeconds(20) };
+
+        static readonly List<Task> inFlight = new List<Task>();
+
+        /// <summary>Lets the requests in flight finish (a fast network): the engine calls it each frame,
+        /// so that a request's answer is in by the next frame whatever the frame's length.</summary>
+        internal static void Settle()
+        {
+            Task[] pending;
+            lock (inFlight) { pending = inFlight.ToArray(); inFlight.Clear(); }
+            if (pending.Length > 0) Task.WaitAll(pending, TimeSpan.FromSeconds(30));
+        }
+
+        internal static void Track(Task task) { lock (inFlight) inFlight.Add(task); }
+
+        internal static Task<WebAnswer> Send(string url, string method, byte[] body, Dictionary<string, string> headers)
+        {
+            Task<WebAnswer> task = Task.Run(() => Fetch(url, method, body, headers));
+            lock (inFlight) inFlight.Add(task);
+            return task;
+        }
 
         /// <summary>The game's "*.example" hosts go to GAME_WEB_SERVER; no other host is reached.</summary>
         internal static Uri Route(string url)
@@ -72,7 +92,7 @@ namespace UnityEngine.Networking
             return new Uri("http://" + server + uri.PathAndQuery);
         }
 
-        internal static async Task<WebAnswer> Send(string url, string method, byte[] body, Dictionary<string, string> headers)
+        static async Task<WebAnswer> Fetch(string url, string method, byte[] body, Dictionary<string, string> headers)
         {
             var answer = new WebAnswer();
             try
@@ -130,10 +150,9 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             Task<WebAnswer> t = WebClient.Send(url, method, body, headers);
-            return new UnityWebRequestAsyncOperation
-            {
-                task = t.ContinueWith(r => { downloadHandler.answer = r.Result; answer = r.Result; }, TaskContinuationOptions.ExecuteSynchronously)
-            };
+            Task done = t.ContinueWith(r => { downloadHandler.answer = r.Result; answer = r.Result; }, TaskContinuationOptions.ExecuteSynchronously);
+            WebClient.Track(done);
+            return new UnityWebRequestAsyncOperation { task = done };
         }
         public bool isDone => answer != null;
         public long responseCode => answer?.code ?? 0;

@@ -97,7 +97,13 @@ namespace UnityEngine
         public static IEnumerable<GameObject> AllObjects() => objects.Where(g => !g.destroyed).ToList();
 
         // ---- lifecycle ----
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static MethodInfo FindMethod(Type type, string name)
+        {
+            if (!methods.TryGetValue((type, name), out MethodInfo found)) methods[(type, name)] = found = LookUpMethod(type, name);
+            return found;
+        }
+        static MethodInfo LookUpMethod(Type type, string name)
         {
             for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
             {
@@ -122,9 +128,12 @@ namespace UnityEngine
             if (r is IEnumerator e) StartCoroutine(mb, e);
         }
 
+        /// <summary>While a scene is being built, no Awake runs: they all run once it stands, as in Unity.</summary>
+        public static bool Building { get; private set; }
+
         internal static void Added(Component c)
         {
-            if (c is MonoBehaviour mb && c.gameObject.activeInHierarchy) Wake(mb);
+            if (c is MonoBehaviour mb && c.gameObject.activeInHierarchy && !Building) Wake(mb);
         }
         static void Wake(MonoBehaviour mb)
         {
@@ -138,6 +147,7 @@ namespace UnityEngine
 
         internal static void Activated(GameObject go)
         {
+            if (Building) return;
             foreach (MonoBehaviour mb in Behaviours(go)) if (!mb.destroyed) Wake(mb);
         }
         internal static void Deactivated(GameObject go)
@@ -285,6 +295,7 @@ namespace UnityEngine
         {
             FrameCount++;
             Time.Advance(seconds);
+            Networking.WebClient.Settle();
 
             RunStarts();
             foreach (MonoBehaviour mb in LiveBehaviours()) if (mb.started && Runs(mb)) Message(mb, "Update");
@@ -349,7 +360,10 @@ namespace UnityEngine
             pendingDestroys.RemoveAll(d => d.obj.destroyed);
             ActiveSceneName = name;
             Log("[scene] " + name);
-            SceneLoader?.Invoke(name);
+            Building = true;
+            try { SceneLoader?.Invoke(name); }
+            finally { Building = false; }
+            foreach (GameObject go in objects.Where(g => !g.destroyed && g.transform.parent == null).ToList()) if (go.activeSelf) Activated(go);
             op.done = true;
             RunStarts();
         }

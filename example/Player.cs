@@ -1,0 +1,147 @@
+// The Unity player's part: a fresh start of the game (static state as at launch, the stand-in web
+// server on 127.0.0.1, PlayerPrefs from their file), the frame loop at a fixed step, the user's
+// actions and the texts on screen.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Player : IDisposable
+{
+    public const float FrameTime = 1f / 30f;
+    static readonly Dictionary<FieldInfo, object> launchStatics = new Dictionary<FieldInfo, object>();
+    GameWebServer server;
+
+    static Player()
+    {
+        foreach (Type t in typeof(GameManager).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly) launchStatics[f] = Copy(f.GetValue(null));
+    }
+    static object Copy(object value) =>
+        value is IList list && value.GetType().IsGenericType ? Activator.CreateInstance(value.GetType(), list) : value;
+
+    /// <summary>The log lines of this run.</summary>
+    public readonly List<string> Log = new List<string>();
+
+    /// <summary>The web server's data folder (the update and new-game files): the shipped one unless set.</summary>
+    public string WebData = System.IO.Path.Combine(AppContext.BaseDirectory, "WebServer", "data");
+    /// <summary>Where the web server keeps its scores between runs; none when null.</summary>
+    public string ScoresFile = Environment.GetEnvironmentVariable("GAME_SCORES_FILE");
+    public GameWebServer Server => server;
+
+    /// <summary>A fresh start: the game's statics as at launch, PlayerPrefs read again, "Intro" loaded.</summary>
+    public void Start(string firstScene = "Intro")
+    {
+        Engine.Reset();
+        foreach (var pair in launchStatics) pair.Key.SetValue(null, Copy(pair.Value));
+        PlayerPrefs.Reload();
+        Engine.Logged += Log.Add;
+        server = new GameWebServer(WebData, ScoresFile);
+        Environment.SetEnvironmentVariable("GAME_WEB_SERVER", server.Address);
+        Engine.SceneLoader = Scenes.Build;
+        foreach (string name in Scenes.Names) Engine.SceneNames.Add(name);
+        Engine.LoadScene(firstScene);
+        Frames(2);
+    }
+
+    public void Frames(int count)
+    {
+        for (int i = 0; i < count && !Engine.QuitRequested; i++) Engine.Step(FrameTime);
+    }
+
+    /// <summary>Runs frames for the given seconds of play (unscaled time).</summary>
+    public void Wait(float seconds) => Frames((int)Math.Ceiling(seconds / FrameTime));
+
+    /// <summary>
+    /// One action of the user's: call:[Script.]method[=arg] (a button's handler), key:K (press and
+    /// release), click:X,Y and rclick:X,Y (mouse at a screen point), clickon:Object (at the object's
+    /// place on screen), type:Object=text (an input field), wait:SECONDS, screen (print the texts).
+    /// </summary>
+    public void Do(string action)
+    {
+        int colon = action.IndexOf(':');
+        string verb = colon < 0 ? action : action.Substring(0, colon), arg = colon < 0 ? "" : action.Substring(colon + 1);
+        switch (verb)
+        {
+            case "call": Call(arg); Frames(1); break;
+            case "key": Input.Press(arg); Frames(1); Input.Release(arg); Frames(1); break;
+            case "click": Click(ParsePoint(arg), 0); break;
+            case "rclick": Click(ParsePoint(arg), 1); break;
+            case "clickon": Click(Camera.main.WorldToScreenPoint(Find(arg).transform.position), 0); break;
+            case "scroll": Input.SetAxis("Mouse ScrollWheel", float.Parse(arg, CultureInfo.InvariantCulture)); Frames(1); break;
+            case "type":
+                {
+                    int eq = arg.IndexOf('=');
+                    Find(arg.Substring(0, eq)).GetComponent<InputField>().text = arg.Substring(eq + 1);
+                    Frames(1);
+                    break;
+                }
+            case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "screen": foreach (string line in ScreenTexts()) Console.WriteLine(line); break;
+            default: throw new ArgumentException("unknown action " + action);
+        }
+    }
+
+    static Vector3 ParsePoint(string s)
+    {
+        string[] p = s.Split(',');
+        return new Vector3(float.Parse(p[0], CultureInfo.InvariantCulture), float.Parse(p[1], CultureInfo.InvariantCulture), 0f);
+    }
+
+    public void Click(Vector3 screenPoint, int button)
+    {
+        Input.mousePosition = screenPoint;
+        Input.Press("mouse" + button); Frames(1);
+        Input.Release("mouse" + button); Frames(1);
+    }
+
+    /// <summary>An object of the scene by name or path, active or not.</summary>
+    public static GameObject Find(string name) =>
+        GameObject.Find(name) ?? Engine.AllObjects().FirstOrDefault(g => Path(g.transform).EndsWith("/" + name.TrimStart('/')) || g.name == name)
+        ?? throw new ArgumentException("no object " + name);
+
+    /// <summary>Calls a public method of a script of the scene, as a button's click does.</summary>
+    public static void Call(string target)
+    {
+        string arg = null;
+        int eq = target.IndexOf('=');
+        if (eq >= 0) { arg = target.Substring(eq + 1); target = target.Substring(0, eq); }
+        int dot = target.LastIndexOf('.');
+        string script = dot < 0 ? null : target.Substring(0, dot), method = target.Substring(dot + 1);
+        var candidates = Engine.AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<MonoBehaviour>())
+            .Where(mb => mb.enabled && (script == null || mb.GetType().Name == script));
+        foreach (MonoBehaviour mb in candidates)
+        {
+            MethodInfo m = mb.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
+            if (m == null) continue;
+            object[] args = arg == null ? null : new[] { Convert(arg, m.GetParameters()[0].ParameterType) };
+            try { m.Invoke(mb, args); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            return;
+        }
+        throw new ArgumentException("no script on screen has a public " + target);
+    }
+    static object Convert(string s, Type t) =>
+        t.IsEnum ? Enum.Parse(t, s) : System.Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+
+    public static string Path(Transform t) => t.parent == null ? "/" + t.name : Path(t.parent) + "/" + t.name;
+
+    /// <summary>The texts on screen: every enabled Text on an active object, with its object's path.</summary>
+    public List<string> ScreenTexts() =>
+        Engine.AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Text>())
+            .Where(t => t.enabled && !string.IsNullOrEmpty(t.text))
+            .Select(t => Path(t.transform) + ": " + t.text.Replace("\n", " | ")).ToList();
+
+    public void Dispose()
+    {
+        server?.Dispose();
+        Engine.Logged -= Log.Add;
+    }
+}

@@ -1,0 +1,30 @@
+// The start: loads "Intro", runs frames and carries out the actions given as arguments, printing
+// the scene changes and the game's log lines, then the texts on screen.
+//   dotnet run --project example -- call:selectChooseLevel wait:2 key:h click:720,450 ...
+// Actions (see Player.Do): call:[Script.]method[=arg], key:K, click:X,Y, rclick:X,Y, clickon:Object,
+// type:Object=text, wait:SECONDS, screen.
+using System;
+using System.Linq;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        using (var player = new Player())
+        {
+            player.Start();
+            foreach (string action in args)
+            {
+                Console.WriteLine("> " + action);
+                player.Do(action);
+                if (UnityEngine.Engine.QuitRequested) break;
+            }
+            player.Frames(2);
+            Console.WriteLine("== screen (" + UnityEngine.Engine.ActiveSceneName + ")");
+            foreach (string line in player.ScreenTexts()) Console.WriteLine(line);
+            Console.WriteLine("== exceptions logged: " + UnityEngine.Engine.ExceptionCount);
+            UnityEngine.PlayerPrefs.Save();
+            return UnityEngine.Engine.ExceptionCount == 0 ? 0 : 1;
+        }
+    }
+}

@@ -1,0 +1,1 @@
+http://www.gamestudio.example/am3d3
