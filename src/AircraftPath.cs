@@ -1501,7 +1501,7 @@ public class AircraftPath : MonoBehaviour {
 					departureTurn.expired = true;
 					// A new emergency is set up at the departure turn only if the current
 					// emergency is one of those listed.
-					if (aircraft.currentEmergency == EmergencyType.none || 
+					if (aircraft.currentEmergency == EmergencyType.birdstrike || 
 						aircraft.currentEmergency == EmergencyType.crash ||
 						aircraft.currentEmergency == EmergencyType.cheetah ||
 						aircraft.currentEmergency == EmergencyType.hydraulic ||

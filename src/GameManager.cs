@@ -194,7 +194,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("boston_m100"))
                         {
                             PlayerPrefs.SetFloat("boston_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -240,7 +240,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("losangeles_m100"))
                         {
                             PlayerPrefs.SetFloat("losangeles_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -288,7 +288,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("castlegar_m100"))
                         {
                             PlayerPrefs.SetFloat("castlegar_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -332,7 +332,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("jamaica_m100"))
                         {
                             PlayerPrefs.SetFloat("jamaica_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -376,7 +376,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("newyork_m100"))
                         {
                             PlayerPrefs.SetFloat("newyork_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -420,7 +420,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("rockymt_m100"))
                         {
                             PlayerPrefs.SetFloat("rockymt_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -465,7 +465,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("ontario_m100"))
                         {
                             PlayerPrefs.SetFloat("ontario_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 
@@ -509,7 +509,7 @@ public class GameManager : MonoBehaviour
                             PlayerPrefs.GetFloat("vancouver_m100"))
                         {
                             PlayerPrefs.SetFloat("vancouver_m100",
-                                Stats.sessionTimeElapsed);
+                                100000 - Stats.sessionTimeElapsed);
                         }
                         break;
 

@@ -661,17 +661,17 @@ public class HighScores : MonoBehaviour
                 name1.text = itemData[0]["username"].ToString();
                 score1.text = itemData[0]["score"].ToString();
 
-                // In the fire modes the stored score is 100000 minus a time in seconds, so
+                // In move 100 the stored score is 100000 minus a time in seconds, so
                 // subtracting it from 100000 recovers the seconds for display. For example, a
                 // stored 99875 gives 125, shown as "2:05". The explicit (int) cast needs the JSON
                 // value to be an integer, and LitJson throws if it is held as another type.
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[0]["score"];
                     float temp5 = temp4 * -1 + 100000;
                     score1.text = convertTimeForDisplay(temp5);
                 }
-                // Only these two modes get the " planes" suffix. The fire modes show a time
+                // Only these two modes get the " planes" suffix. Move 100 shows a time
                 // instead, and the other modes show the bare number.
                 if (GameManager.gameMode == GameMode.continuousPlay || GameManager.gameMode == GameMode.timeTrial)
                 {
@@ -684,7 +684,7 @@ public class HighScores : MonoBehaviour
                 name2.text = itemData[1]["username"].ToString();
                 score2.text = itemData[1]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[1]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -701,7 +701,7 @@ public class HighScores : MonoBehaviour
                 name3.text = itemData[2]["username"].ToString();
                 score3.text = itemData[2]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[2]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -718,7 +718,7 @@ public class HighScores : MonoBehaviour
                 name4.text = itemData[3]["username"].ToString();
                 score4.text = itemData[3]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[3]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -735,7 +735,7 @@ public class HighScores : MonoBehaviour
                 name5.text = itemData[4]["username"].ToString();
                 score5.text = itemData[4]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[4]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -752,7 +752,7 @@ public class HighScores : MonoBehaviour
                 name6.text = itemData[5]["username"].ToString();
                 score6.text = itemData[5]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[5]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -769,7 +769,7 @@ public class HighScores : MonoBehaviour
                 name7.text = itemData[6]["username"].ToString();
                 score7.text = itemData[6]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[6]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -786,7 +786,7 @@ public class HighScores : MonoBehaviour
                 name8.text = itemData[7]["username"].ToString();
                 score8.text = itemData[7]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[7]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -803,7 +803,7 @@ public class HighScores : MonoBehaviour
                 name9.text = itemData[8]["username"].ToString();
                 score9.text = itemData[8]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[8]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -820,7 +820,7 @@ public class HighScores : MonoBehaviour
                 name10.text = itemData[9]["username"].ToString();
                 score10.text = itemData[9]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[9]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -837,7 +837,7 @@ public class HighScores : MonoBehaviour
                 name11.text = itemData[10]["username"].ToString();
                 score11.text = itemData[10]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[10]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -854,7 +854,7 @@ public class HighScores : MonoBehaviour
                 name12.text = itemData[11]["username"].ToString();
                 score12.text = itemData[11]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[11]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -871,7 +871,7 @@ public class HighScores : MonoBehaviour
                 name13.text = itemData[12]["username"].ToString();
                 score13.text = itemData[12]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[12]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -888,7 +888,7 @@ public class HighScores : MonoBehaviour
                 name14.text = itemData[13]["username"].ToString();
                 score14.text = itemData[13]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[13]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -905,7 +905,7 @@ public class HighScores : MonoBehaviour
                 name15.text = itemData[14]["username"].ToString();
                 score15.text = itemData[14]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[14]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -922,7 +922,7 @@ public class HighScores : MonoBehaviour
                 name16.text = itemData[15]["username"].ToString();
                 score16.text = itemData[15]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[15]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -939,7 +939,7 @@ public class HighScores : MonoBehaviour
                 name17.text = itemData[16]["username"].ToString();
                 score17.text = itemData[16]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[16]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -956,7 +956,7 @@ public class HighScores : MonoBehaviour
                 name18.text = itemData[17]["username"].ToString();
                 score18.text = itemData[17]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[17]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -973,7 +973,7 @@ public class HighScores : MonoBehaviour
                 name19.text = itemData[18]["username"].ToString();
                 score19.text = itemData[18]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[18]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -990,7 +990,7 @@ public class HighScores : MonoBehaviour
                 name20.text = itemData[19]["username"].ToString();
                 score20.text = itemData[19]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[19]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1007,7 +1007,7 @@ public class HighScores : MonoBehaviour
                 name21.text = itemData[20]["username"].ToString();
                 score21.text = itemData[20]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[20]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1024,7 +1024,7 @@ public class HighScores : MonoBehaviour
                 name22.text = itemData[21]["username"].ToString();
                 score22.text = itemData[21]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[21]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1041,7 +1041,7 @@ public class HighScores : MonoBehaviour
                 name23.text = itemData[22]["username"].ToString();
                 score23.text = itemData[22]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[22]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1058,7 +1058,7 @@ public class HighScores : MonoBehaviour
                 name24.text = itemData[23]["username"].ToString();
                 score24.text = itemData[23]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[23]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1075,7 +1075,7 @@ public class HighScores : MonoBehaviour
                 name25.text = itemData[24]["username"].ToString();
                 score25.text = itemData[24]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[24]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1152,7 +1152,7 @@ public class HighScores : MonoBehaviour
 
                 // This uses the same 100000-offset decoding as the daily table. For example, a
                 // stored 99940 gives 60, shown as "1:00".
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[0]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1169,7 +1169,7 @@ public class HighScores : MonoBehaviour
                 name102.text = itemData[1]["username"].ToString();
                 score102.text = itemData[1]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[1]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1186,7 +1186,7 @@ public class HighScores : MonoBehaviour
                 name103.text = itemData[2]["username"].ToString();
                 score103.text = itemData[2]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[2]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1203,7 +1203,7 @@ public class HighScores : MonoBehaviour
                 name104.text = itemData[3]["username"].ToString();
                 score104.text = itemData[3]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[3]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1220,7 +1220,7 @@ public class HighScores : MonoBehaviour
                 name105.text = itemData[4]["username"].ToString();
                 score105.text = itemData[4]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[4]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1237,7 +1237,7 @@ public class HighScores : MonoBehaviour
                 name106.text = itemData[5]["username"].ToString();
                 score106.text = itemData[5]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[5]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1254,7 +1254,7 @@ public class HighScores : MonoBehaviour
                 name107.text = itemData[6]["username"].ToString();
                 score107.text = itemData[6]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[6]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1271,7 +1271,7 @@ public class HighScores : MonoBehaviour
                 name108.text = itemData[7]["username"].ToString();
                 score108.text = itemData[7]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[7]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1288,7 +1288,7 @@ public class HighScores : MonoBehaviour
                 name109.text = itemData[8]["username"].ToString();
                 score109.text = itemData[8]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[8]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1305,7 +1305,7 @@ public class HighScores : MonoBehaviour
                 name110.text = itemData[9]["username"].ToString();
                 score110.text = itemData[9]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[9]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1322,7 +1322,7 @@ public class HighScores : MonoBehaviour
                 name111.text = itemData[10]["username"].ToString();
                 score111.text = itemData[10]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[10]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1339,7 +1339,7 @@ public class HighScores : MonoBehaviour
                 name112.text = itemData[11]["username"].ToString();
                 score112.text = itemData[11]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[11]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1356,7 +1356,7 @@ public class HighScores : MonoBehaviour
                 name113.text = itemData[12]["username"].ToString();
                 score113.text = itemData[12]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[12]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1373,7 +1373,7 @@ public class HighScores : MonoBehaviour
                 name114.text = itemData[13]["username"].ToString();
                 score114.text = itemData[13]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[13]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1390,7 +1390,7 @@ public class HighScores : MonoBehaviour
                 name115.text = itemData[14]["username"].ToString();
                 score115.text = itemData[14]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[14]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1407,7 +1407,7 @@ public class HighScores : MonoBehaviour
                 name116.text = itemData[15]["username"].ToString();
                 score116.text = itemData[15]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[15]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1424,7 +1424,7 @@ public class HighScores : MonoBehaviour
                 name117.text = itemData[16]["username"].ToString();
                 score117.text = itemData[16]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[16]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1441,7 +1441,7 @@ public class HighScores : MonoBehaviour
                 name118.text = itemData[17]["username"].ToString();
                 score118.text = itemData[17]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[17]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1458,7 +1458,7 @@ public class HighScores : MonoBehaviour
                 name119.text = itemData[18]["username"].ToString();
                 score119.text = itemData[18]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[18]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1475,7 +1475,7 @@ public class HighScores : MonoBehaviour
                 name120.text = itemData[19]["username"].ToString();
                 score120.text = itemData[19]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[19]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1492,7 +1492,7 @@ public class HighScores : MonoBehaviour
                 name121.text = itemData[20]["username"].ToString();
                 score121.text = itemData[20]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[20]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1509,7 +1509,7 @@ public class HighScores : MonoBehaviour
                 name122.text = itemData[21]["username"].ToString();
                 score122.text = itemData[21]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[21]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1526,7 +1526,7 @@ public class HighScores : MonoBehaviour
                 name123.text = itemData[22]["username"].ToString();
                 score123.text = itemData[22]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[22]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1543,7 +1543,7 @@ public class HighScores : MonoBehaviour
                 name124.text = itemData[23]["username"].ToString();
                 score124.text = itemData[23]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[23]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1560,7 +1560,7 @@ public class HighScores : MonoBehaviour
                 name125.text = itemData[24]["username"].ToString();
                 score125.text = itemData[24]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[24]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1634,7 +1634,7 @@ public class HighScores : MonoBehaviour
                 score201.text = itemData[0]["score"].ToString();
 
                 // This uses the same decoding. A stored 100000 gives 0, shown as "0:00".
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[0]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1651,7 +1651,7 @@ public class HighScores : MonoBehaviour
                 name202.text = itemData[1]["username"].ToString();
                 score202.text = itemData[1]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[1]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1669,7 +1669,7 @@ public class HighScores : MonoBehaviour
                 name203.text = itemData[2]["username"].ToString();
                 score203.text = itemData[2]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[2]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1686,7 +1686,7 @@ public class HighScores : MonoBehaviour
                 name204.text = itemData[3]["username"].ToString();
                 score204.text = itemData[3]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[3]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1703,7 +1703,7 @@ public class HighScores : MonoBehaviour
                 name205.text = itemData[4]["username"].ToString();
                 score205.text = itemData[4]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[4]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1720,7 +1720,7 @@ public class HighScores : MonoBehaviour
                 name206.text = itemData[5]["username"].ToString();
                 score206.text = itemData[5]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[5]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1737,7 +1737,7 @@ public class HighScores : MonoBehaviour
                 name207.text = itemData[6]["username"].ToString();
                 score207.text = itemData[6]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[6]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1754,7 +1754,7 @@ public class HighScores : MonoBehaviour
                 name208.text = itemData[7]["username"].ToString();
                 score208.text = itemData[7]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[7]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1771,7 +1771,7 @@ public class HighScores : MonoBehaviour
                 name209.text = itemData[8]["username"].ToString();
                 score209.text = itemData[8]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[8]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1788,7 +1788,7 @@ public class HighScores : MonoBehaviour
                 name210.text = itemData[9]["username"].ToString();
                 score210.text = itemData[9]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[9]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1805,7 +1805,7 @@ public class HighScores : MonoBehaviour
                 name211.text = itemData[10]["username"].ToString();
                 score211.text = itemData[10]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[10]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1822,7 +1822,7 @@ public class HighScores : MonoBehaviour
                 name212.text = itemData[11]["username"].ToString();
                 score212.text = itemData[11]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[11]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1839,7 +1839,7 @@ public class HighScores : MonoBehaviour
                 name213.text = itemData[12]["username"].ToString();
                 score213.text = itemData[12]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[12]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1856,7 +1856,7 @@ public class HighScores : MonoBehaviour
                 name214.text = itemData[13]["username"].ToString();
                 score214.text = itemData[13]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[13]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1873,7 +1873,7 @@ public class HighScores : MonoBehaviour
                 name215.text = itemData[14]["username"].ToString();
                 score215.text = itemData[14]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[14]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1890,7 +1890,7 @@ public class HighScores : MonoBehaviour
                 name216.text = itemData[15]["username"].ToString();
                 score216.text = itemData[15]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[15]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1907,7 +1907,7 @@ public class HighScores : MonoBehaviour
                 name217.text = itemData[16]["username"].ToString();
                 score217.text = itemData[16]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[16]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1924,7 +1924,7 @@ public class HighScores : MonoBehaviour
                 name218.text = itemData[17]["username"].ToString();
                 score218.text = itemData[17]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[17]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1941,7 +1941,7 @@ public class HighScores : MonoBehaviour
                 name219.text = itemData[18]["username"].ToString();
                 score219.text = itemData[18]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[18]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1958,7 +1958,7 @@ public class HighScores : MonoBehaviour
                 name220.text = itemData[19]["username"].ToString();
                 score220.text = itemData[19]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[19]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1975,7 +1975,7 @@ public class HighScores : MonoBehaviour
                 name221.text = itemData[20]["username"].ToString();
                 score221.text = itemData[20]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[20]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -1992,7 +1992,7 @@ public class HighScores : MonoBehaviour
                 name222.text = itemData[21]["username"].ToString();
                 score222.text = itemData[21]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[21]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -2009,7 +2009,7 @@ public class HighScores : MonoBehaviour
                 name223.text = itemData[22]["username"].ToString();
                 score223.text = itemData[22]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[22]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -2026,7 +2026,7 @@ public class HighScores : MonoBehaviour
                 name224.text = itemData[23]["username"].ToString();
                 score224.text = itemData[23]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[23]["score"];
                     float temp5 = temp4 * -1 + 100000;
@@ -2043,7 +2043,7 @@ public class HighScores : MonoBehaviour
                 name225.text = itemData[24]["username"].ToString();
                 score225.text = itemData[24]["score"].ToString();
 
-                if (GameManager.gameMode == GameMode.fire || GameManager.gameMode == GameMode.largeFire)
+                if (GameManager.gameMode == GameMode.move100)
                 {
                     float temp4 = (int)itemData[24]["score"];
                     float temp5 = temp4 * -1 + 100000;

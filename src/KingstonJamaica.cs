@@ -3671,7 +3671,7 @@ public class KingstonJamaica : AirportScript
 			main.aircraftWithActiveCamera = null;
 		}
 
-		explosion1.transform.position = aircraftGameObjectA.transform.position;
+		explosion1.transform.position = crashedAircraftGameObject.transform.position;
 		explosion1.SetActive(true);
 		Invoke("deactivateExplosions", 3f);
 
@@ -4664,8 +4664,8 @@ public class KingstonJamaica : AirportScript
 					displayAchievementNotification("90 planes moved, you're almost there!", false);
 				}
 
-				// move100 completion also records the firehose challenge flags before ending the
-				// game.
+				// move100 completion also records the firehose challenge flags; checkNumPlanesWaiting
+				// ends the game.
 				if (totalMovements >= 100)
 				{
 					if (GameManager.challenge6Active)
@@ -4676,8 +4676,6 @@ public class KingstonJamaica : AirportScript
 
 					if (GameManager.challenge8Active)
 						PlayerPrefs.SetInt("challenge8", 1);
-
-					endGameDueSuccess();
 				}
 				break;
 
@@ -5071,8 +5069,8 @@ public class KingstonJamaica : AirportScript
 		if (GameObject.Find("UI/Panels/Counter") != null)
 			GameObject.Find("UI/Panels/Counter").SetActive(false);
 
-		if (GameObject.Find("UI/Panels/Traffic Rate") != null)
-			GameObject.Find("UI/Panels/Traffic Rate").SetActive(false);
+		if (GameObject.Find("UI/Panels/TrafficRate") != null)
+			GameObject.Find("UI/Panels/TrafficRate").SetActive(false);
 
 		if (GameObject.Find("UI/Panels/achievementNotification") != null)
 			GameObject.Find("UI/Panels/achievementNotification").SetActive(false);

@@ -267,7 +267,7 @@ public class Main : MonoBehaviour
       {
         GameManager.weather = Weather.sun;
       }
-      if (PlayerPrefs.GetFloat("controlRoom") == 1)
+      if (PlayerPrefs.GetFloat("controlRoom") == 0)
       {
         controlRoom = ControlRoom.on;
       }
@@ -422,7 +422,7 @@ public class Main : MonoBehaviour
         if ((GameManager.airport == Airport.KingstonJamaica) ||
             (GameManager.airport == Airport.Vancouver))
         {
-          GameObject.Find("Panel_Inbound/Panel/Change Runway").SetActive(false);
+          Panel_Inbound.transform.Find("Panel/Change Runway").gameObject.SetActive(false);
         }
 
         // The speed already assigned cannot be assigned again, so its button is greyed out. With
@@ -447,7 +447,7 @@ public class Main : MonoBehaviour
         if ((GameManager.airport == Airport.KingstonJamaica) ||
             (GameManager.airport == Airport.Vancouver))
         {
-          GameObject.Find("Panel_Inbound/Panel/Change Runway").SetActive(false);
+          Panel_Inbound.transform.Find("Panel/Change Runway").gameObject.SetActive(false);
         }
 
         switch (aircraftScript.speedAdjustment)
@@ -499,7 +499,7 @@ public class Main : MonoBehaviour
         // The traffic jam notice is hidden by default and shown when this aircraft is giving way
         // to traffic while headed to a gate. It depends on the aircraft at index stopForTraffic,
         // either by that aircraft's gate or by its flight phase.
-        GameObject.Find("Panel_TaxiIn/Panel/trafficJam").SetActive(false);
+        Panel_TaxiIn.transform.Find("Panel/trafficJam").gameObject.SetActive(false);
         tempText.text = aircraftScript.panelContent;
 
         if (aircraftScript.givingWay &&
@@ -507,14 +507,14 @@ public class Main : MonoBehaviour
             //make sure to check for a rare bug where aircraft.stopForTraffic is set to zero
             aircraftScript.airportScript.aircraftScriptList[aircraftScript.stopForTraffic].gate != 0)
         {
-          GameObject.Find("Panel_TaxiIn/Panel/trafficJam").SetActive(true);
+          Panel_TaxiIn.transform.Find("Panel/trafficJam").gameObject.SetActive(true);
         }
         if (aircraftScript.givingWay &&
            aircraftScript.gate != 0 &&
            //make sure to check for a rare bug where aircraft.stopForTraffic is set to zero
            aircraftScript.airportScript.aircraftScriptList[aircraftScript.stopForTraffic].flightPhase != FlightPhase.taxiIn)
         {
-          GameObject.Find("Panel_TaxiIn/Panel/trafficJam").SetActive(true);
+          Panel_TaxiIn.transform.Find("Panel/trafficJam").gameObject.SetActive(true);
         }
         break;
       case FlightPhase.loading:
@@ -621,21 +621,21 @@ public class Main : MonoBehaviour
       case FlightPhase.taxiShort:
         // Cross twice is shown only when it is offered and has not been chosen yet. The null
         // checks cover layouts that have no such button.
-        if (GameObject.Find("UI/Panels/Panel_TaxiShort/Panel/crossTwice") != null)
+        if (Panel_TaxiShort.transform.Find("Panel/crossTwice") != null)
         {
-          GameObject.Find("UI/Panels/Panel_TaxiShort/Panel/crossTwice").SetActive(true);
+          Panel_TaxiShort.transform.Find("Panel/crossTwice").gameObject.SetActive(true);
         }
         if (!aircraftScript.offerCrossTwice || aircraftScript.crossTwice)
         {
-          if (GameObject.Find("UI/Panels/Panel_TaxiShort/Panel/crossTwice") != null)
+          if (Panel_TaxiShort.transform.Find("Panel/crossTwice") != null)
           {
-            GameObject.Find("UI/Panels/Panel_TaxiShort/Panel/crossTwice").SetActive(false);
+            Panel_TaxiShort.transform.Find("Panel/crossTwice").gameObject.SetActive(false);
           }
         }
         // On a backtrack request, the cross button's label is reused.
         if (aircraftScript.requestBacktrack)
         {
-          GameObject.Find("UI/Panels/Panel_TaxiShort/Panel/cross/Text").GetComponent<Text>().text = "BACKTRACK";
+          Panel_TaxiShort.transform.Find("Panel/cross/Text").GetComponent<Text>().text = "BACKTRACK";
         }
         if (aircraftScript.aircraftPath != null)
         {

@@ -274,7 +274,7 @@ public class UIControl_Intro : MonoBehaviour {
         //invoke the hide messages half a second later.
         Invoke("hideAdAfterBrowserOpens", 0.5f);
 
-        PlayerPrefs.SetInt("AM3D2_ad_clicked", currentNewGameNotificationNumber);
+        PlayerPrefs.SetInt("AM3D3_ad_clicked", currentNewGameNotificationNumber);
         PlayerPrefs.SetInt("LastNewGameNotificationNumber", currentNewGameNotificationNumber);
     }
 

@@ -89,7 +89,7 @@ public class GameWebServer : IDisposable
         }
     }
 
-    /// <summary>The board's scores of the last `days` days, best first, as a JSON array.</summary>
+    /// <summary>The board's scores of the last `days` days, best first, as a JSON array (a whole score as a number).</summary>
     string Board(string levelmode, int days)
     {
         DateTime since = DateTime.UtcNow.AddDays(-days);
@@ -97,7 +97,7 @@ public class GameWebServer : IDisposable
         lock (scores)
             board = scores.Where(s => s.levelmode == levelmode && s.stored >= since)
                 .OrderByDescending(s => double.TryParse(s.score, out double v) ? v : 0).ToList();
-        return JsonSerializer.Serialize(board.Select(s => new Dictionary<string, string> { ["username"] = s.username, ["score"] = s.score }));
+        return JsonSerializer.Serialize(board.Select(s => new Dictionary<string, object> { ["username"] = s.username, ["score"] = long.TryParse(s.score, out long n) ? n : (object)s.score }));
     }
 
     static void Write(HttpListenerContext context, string text)
