@@ -16,7 +16,8 @@ public static class Program
             foreach (string action in args)
             {
                 Console.WriteLine("> " + action);
-                player.Do(action);
+                try { player.Do(action); }
+                catch (ArgumentException e) { Console.WriteLine("error: " + e.Message); return 2; }
                 if (UnityEngine.Engine.QuitRequested) break;
             }
             player.Frames(2);

@@ -22,34 +22,48 @@ public static partial class Scenes
             UI("Canvas/newVersionNotification/Text");
             Script<UIControl_Intro>("UIControl");
         },
-        ["Instructions"] = () => { Script<Instructions>("UIControl"); Script<mobile_instructions1>("Canvas"); },
-        ["Instructions2"] = () => { Script<Instructions2>("UIControl"); Script<mobile_instructions2>("Canvas"); },
-        ["Instructions3"] = () => { Script<Instructions3>("UIControl"); Script<mobile_instructions3>("Canvas"); },
-        ["Instructions4"] = () => { Script<Instructions4>("UIControl"); Script<mobile_instructions4>("Canvas"); },
+        ["Instructions"] = () =>
+        {
+            Script<Instructions>("UIControl");
+            Children("Canvas", "Text", "Text (1)", "Text (3)", "mainMenu", "next").AddComponent<mobile_instructions1>();
+        },
+        ["Instructions2"] = () => { Script<Instructions2>("UIControl"); Children("Canvas", "mainMenu", "next").AddComponent<mobile_instructions2>(); },
+        ["Instructions3"] = () => { Script<Instructions3>("UIControl"); Children("Canvas", "mainMenu", "next").AddComponent<mobile_instructions3>(); },
+        ["Instructions4"] = () =>
+        {
+            Script<Instructions4>("UIControl");
+            Children("Canvas", "Text (5)", "achievements", "keyboard stuff", "mainMenu").AddComponent<mobile_instructions4>();
+        },
         ["Tutorial"] = () => Script<UIControl_tutorial>("UIControl"),
         ["ChooseLevel"] = () =>
         {
-            Script<UIControl_ChooseLevel>("UIControl");
-            Script<mobile_ChooseLevel>("Canvas");
+            Children("Canvas", "Unlock", "howToBuyPopup", "messageSentPopup", "supportPopup").AddComponent<UIControl_ChooseLevel>();
+            Children("Canvas", "Back", "Challenges", "Chicago", "Chicago_buy", "Help", "HongKong", "HongKong_buy", "HongKong_text", "JFK",
+                "Jfk_buy", "LondonCity", "Lukla", "Lukla_buy", "Miami", "Miami_buy", "Panel", "ReportABug", "RestorePurchasesButton",
+                "SanFrancisco", "SanFrancisco_buy", "Toronto", "Toronto_buy", "chicago_text", "header", "jfk_text", "londoncity_text",
+                "lukla_text", "miami_text", "pleaseWait", "sanfrancisco_text", "toronto_text").AddComponent<mobile_ChooseLevel>();
             Script<Purchaser>("Purchaser");
         },
         ["ChooseTrafficPattern"] = () =>
         {
             Script<UIControl_ChooseTrafficPattern>("UIControl");
-            Script<mobile_choose_traffic_pattern>("Canvas");
+            Children("Canvas", "Back", "Panel", "Pattern A", "Pattern B", "header").AddComponent<mobile_choose_traffic_pattern>();
         },
         ["ChooseGameMode"] = () =>
         {
             Script<UIControl_ChooseGameMode>("UIControl");
-            Script<mobile_choose_game_mode>("Canvas");
+            Children("Canvas", "Back", "BuildingTraffic", "ContinuousPlay", "Move100", "Panel", "TimeTrial", "TimeTrial20", "emergencies",
+                "header", "noEmergencies").AddComponent<mobile_choose_game_mode>();
         },
         ["Challenges"] = () =>
         {
             for (int i = 1; i <= 10; i++) UI("Canvas/challenge" + i + "/button/Button/Text");
-            Script<UIControl_Challenges>("UIControl");
+            Texts("Canvas/counter");
+            Script<UIControl_Challenges>("Canvas");
         },
         ["FreeVersion"] = () =>
         {
+            Texts("Canvas/header", "Canvas/price");
             Script<UIControl_FreeVersion>("UIControl");
             Script<Purchaser>("Purchaser");
             UI("Canvas/productImage").AddComponent<Image>();
@@ -58,16 +72,20 @@ public static partial class Scenes
         ["PlayingLimitedVersion"] = () => Script<UIControl_PlayingLimitedVersion>("UIControl"),
         ["LocalHighScores"] = () =>
         {
-            UI("Canvas/challengesComplete");
+            Texts("Canvas/challengesComplete");
             Script<LocalHighScores>("UIControl");
         },
         ["CareerStats"] = () => Script<CareerStats>("UIControl"),
         ["CareerStatsExplained"] = () => Script<CareerStatsExplained>("UIControl"),
-        ["SubmitScore"] = () => Script<SubmitScore>("UIControl"),
+        ["SubmitScore"] = () =>
+        {
+            Texts("Canvas/pointsTextField");
+            Script<SubmitScore>("UIControl");
+        },
         ["HighScores"] = () =>
         {
             Script<HighScores>("UIControl");
-            Script<mobile_highScores>("Canvas");
+            Children("Canvas", "LocalScores", "MainMenu").AddComponent<mobile_highScores>();
             Script<NewBehaviourScript>("ScoresRequest");
         },
     };
@@ -109,6 +127,19 @@ public static partial class Scenes
         GameObject go = Object(path, true);
         if (go.name == "Text" && go.GetComponent<Text>() == null) go.AddComponent<Text>();
         return go;
+    }
+
+    /// <summary>UI objects holding a Text each.</summary>
+    public static void Texts(params string[] paths)
+    {
+        foreach (string path in paths) UI(path).AddComponent<Text>();
+    }
+
+    /// <summary>A UI object with the named children: what a script's transform.Find looks up.</summary>
+    public static GameObject Children(string path, params string[] names)
+    {
+        foreach (string name in names) UI(path + "/" + name);
+        return Object(path, true);
     }
 
     public static T Script<T>(string path) where T : Component => Object(path, true).AddComponent<T>();
