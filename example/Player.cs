@@ -61,7 +61,8 @@ public class Player : IDisposable
     /// <summary>
     /// One action of the user's: call:[Script.]method[=arg] (a button's handler), key:K (press and
     /// release), click:X,Y and rclick:X,Y (mouse at a screen point), clickon:Object (at the object's
-    /// place on screen), type:Object=text (an input field), wait:SECONDS, screen (print the texts).
+    /// place on screen), set:Object=value or type:Object=value (an input field, slider or toggle), wait:SECONDS, screen (print the texts),
+    /// load:Scene (a scene opened straight away, as in the editor).
     /// </summary>
     public void Do(string action)
     {
@@ -76,12 +77,18 @@ public class Player : IDisposable
             case "clickon": Click(Camera.main.WorldToScreenPoint(Find(arg).transform.position), 0); break;
             case "scroll": Input.SetAxis("Mouse ScrollWheel", float.Parse(arg, CultureInfo.InvariantCulture)); Frames(1); break;
             case "type":
+            case "set":
                 {
                     int eq = arg.IndexOf('=');
-                    Find(arg.Substring(0, eq)).GetComponent<InputField>().text = arg.Substring(eq + 1);
+                    GameObject target = Find(arg.Substring(0, eq));
+                    string value = arg.Substring(eq + 1);
+                    if (target.GetComponent<Slider>() is Slider slider) slider.value = float.Parse(value, CultureInfo.InvariantCulture);
+                    else if (target.GetComponent<Toggle>() is Toggle toggle) toggle.isOn = bool.Parse(value);
+                    else target.GetComponent<InputField>().text = value;
                     Frames(1);
                     break;
                 }
+            case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(arg); Frames(1); break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "screen": foreach (string line in ScreenTexts()) Console.WriteLine(line); break;
             default: throw new ArgumentException("unknown action " + action);

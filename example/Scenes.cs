@@ -46,11 +46,17 @@ public static partial class Scenes
         },
         ["ChooseTrafficPattern"] = () =>
         {
+            Texts("Canvas/ButtonA_object/ButtonA", "Canvas/ButtonB_object/ButtonB");
             Script<UIControl_ChooseTrafficPattern>("UIControl");
             Children("Canvas", "Back", "Panel", "Pattern A", "Pattern B", "header").AddComponent<mobile_choose_traffic_pattern>();
         },
         ["ChooseGameMode"] = () =>
         {
+            Texts("Canvas/emergenciesOption/emergenciesNoneText", "Canvas/emergenciesOption/emergenciesRateText",
+                "Canvas/noEmergenciesGameObject/noEmergenciesText");
+            Slider rate = UI("Canvas/emergenciesOption/emergenciesSlider").AddComponent<Slider>();
+            rate.maxValue = 3;
+            rate.wholeNumbers = true;
             Script<UIControl_ChooseGameMode>("UIControl");
             Children("Canvas", "Back", "BuildingTraffic", "ContinuousPlay", "Move100", "Panel", "TimeTrial", "TimeTrial20", "emergencies",
                 "header", "noEmergencies").AddComponent<mobile_choose_game_mode>();

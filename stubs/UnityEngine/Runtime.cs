@@ -114,39 +114,47 @@ namespace UnityEngine
         public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
     }
 
+    /// <summary>Typed values, as in Unity: a key read as another type than it was set gives the default.</summary>
     public static class PlayerPrefs
     {
-        static Dictionary<string, JsonElement> values;
-        static Dictionary<string, JsonElement> Values
+        static Dictionary<string, object> values;
+        static string File => Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
+        static Dictionary<string, object> Values
         {
             get
             {
                 if (values != null) return values;
-                string file = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
-                values = !string.IsNullOrEmpty(file) && File.Exists(file)
-                    ? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(file))
-                    : new Dictionary<string, JsonElement>();
+                values = new Dictionary<string, object>();
+                if (!string.IsNullOrEmpty(File) && System.IO.File.Exists(File))
+                    foreach (var pair in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(System.IO.File.ReadAllText(File)))
+                    {
+                        JsonElement v = pair.Value[1];
+                        switch (pair.Value[0].GetString())
+                        {
+                            case "int": values[pair.Key] = v.GetInt32(); break;
+                            case "float": values[pair.Key] = v.GetSingle(); break;
+                            default: values[pair.Key] = v.GetString(); break;
+                        }
+                    }
                 return values;
             }
         }
-        static void Set(string key, object v) => Values[key] = JsonSerializer.SerializeToElement(v);
+        static T Get<T>(string key, T defaultValue) => Values.TryGetValue(key, out object v) && v is T t ? t : defaultValue;
 
-        public static void SetInt(string key, int value) => Set(key, value);
-        public static void SetFloat(string key, float value) => Set(key, value);
-        public static void SetString(string key, string value) => Set(key, value);
-        public static int GetInt(string key, int defaultValue = 0) =>
-            Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.Number && e.TryGetInt32(out int i) ? i : defaultValue;
-        public static float GetFloat(string key, float defaultValue = 0f) =>
-            Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.Number ? e.GetSingle() : defaultValue;
-        public static string GetString(string key, string defaultValue = "") =>
-            Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.String ? e.GetString() : defaultValue;
+        public static void SetInt(string key, int value) => Values[key] = value;
+        public static void SetFloat(string key, float value) => Values[key] = value;
+        public static void SetString(string key, string value) => Values[key] = value ?? "";
+        public static int GetInt(string key, int defaultValue = 0) => Get(key, defaultValue);
+        public static float GetFloat(string key, float defaultValue = 0f) => Get(key, defaultValue);
+        public static string GetString(string key, string defaultValue = "") => Get(key, defaultValue);
         public static bool HasKey(string key) => Values.ContainsKey(key);
         public static void DeleteKey(string key) => Values.Remove(key);
         public static void DeleteAll() => Values.Clear();
         public static void Save()
         {
-            string file = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
-            if (!string.IsNullOrEmpty(file)) File.WriteAllText(file, JsonSerializer.Serialize(Values));
+            if (string.IsNullOrEmpty(File)) return;
+            var typed = Values.ToDictionary(p => p.Key, p => new object[] { p.Value is int ? "int" : p.Value is float ? "float" : "string", p.Value });
+            System.IO.File.WriteAllText(File, JsonSerializer.Serialize(typed));
         }
         /// <summary>Forgets what is in memory, so that the next use reads the file again (a new start).</summary>
         public static void Reload() => values = null;
