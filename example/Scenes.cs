@@ -30,6 +30,8 @@ public static partial class Scenes
         ["ChooseLevel"] = () =>
         {
             Script<UIControl_ChooseLevel>("UIControl");
+            UI("UIControl/supportPopup"); UI("UIControl/messageSentPopup");
+            foreach (string n in new[] { "pleaseWait", "Chicago_buy", "Jfk_buy", "SanFrancisco_buy", "Miami_buy", "Toronto_buy", "Lukla_buy", "HongKong_buy", "RestorePurchasesButton", "Help" }) UI("Canvas/" + n);
             Script<mobile_ChooseLevel>("Canvas");
             Script<Purchaser>("Purchaser");
         },
@@ -50,6 +52,7 @@ public static partial class Scenes
         },
         ["FreeVersion"] = () =>
         {
+            UI("Canvas/header").AddComponent<Text>(); UI("Canvas/price").AddComponent<Text>();
             Script<UIControl_FreeVersion>("UIControl");
             Script<Purchaser>("Purchaser");
             UI("Canvas/productImage").AddComponent<Image>();
@@ -67,6 +70,7 @@ public static partial class Scenes
         ["HighScores"] = () =>
         {
             Script<HighScores>("UIControl");
+            UI("Canvas/MainMenu"); UI("Canvas/LocalScores");
             Script<mobile_highScores>("Canvas");
             Script<NewBehaviourScript>("ScoresRequest");
         },

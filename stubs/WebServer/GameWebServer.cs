@@ -1,6 +1,7 @@
 // Stand-in for the game's own web server (its "*.example" hosts), on 127.0.0.1: it stores and
 // serves the score boards, takes the support form and serves the files in its data folder (the
-// update and new-game numbers, the new game's link, a blank product image).
+// update and new-game numbers, the new game's link, a blank product image). A board answers each
+// score as a whole number, as a database's integer column would keep it.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -96,9 +97,11 @@ public class GameWebServer : IDisposable
         List<Score> board;
         lock (scores)
             board = scores.Where(s => s.levelmode == levelmode && s.stored >= since)
-                .OrderByDescending(s => double.TryParse(s.score, out double v) ? v : 0).ToList();
-        return JsonSerializer.Serialize(board.Select(s => new Dictionary<string, string> { ["username"] = s.username, ["score"] = s.score }));
+                .OrderByDescending(Value).ToList();
+        return JsonSerializer.Serialize(board.Select(s => new Dictionary<string, object> { ["username"] = s.username, ["score"] = (long)Math.Round(Value(s), MidpointRounding.AwayFromZero) }));
     }
+
+    static double Value(Score s) => double.TryParse(s.score, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double v) ? v : 0;
 
     static void Write(HttpListenerContext context, string text)
     {
