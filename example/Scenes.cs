@@ -75,6 +75,8 @@ public static partial class Scenes
             UI("Canvas/productImage").AddComponent<Image>();
             Script<DownloadNewProductImage>("Canvas/productImage");
         },
+        // The menu's settings scene holds none of these scripts: the game's settings are the airport's Settings panel.
+        ["Settings"] = () => { },
         ["PlayingLimitedVersion"] = () => Script<UIControl_PlayingLimitedVersion>("UIControl"),
         ["LocalHighScores"] = () =>
         {
