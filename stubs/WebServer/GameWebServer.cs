@@ -1,6 +1,7 @@
 // Stand-in for the game's own web server (its "*.example" hosts), on 127.0.0.1: it stores and
 // serves the score boards, takes the support form and serves the files in its data folder (the
-// update and new-game numbers, the new game's link, a blank product image).
+// update and new-game numbers, the new game's link, a blank product image). A board answers each
+// score as a whole number, as a database's integer column would keep it.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -89,16 +90,18 @@ public class GameWebServer : IDisposable
         }
     }
 
-    /// <summary>The board's scores of the last `days` days, best first, as a JSON array (a whole score as a number).</summary>
+    /// <summary>The board's scores of the last `days` days, best first, as a JSON array.</summary>
     string Board(string levelmode, int days)
     {
         DateTime since = DateTime.UtcNow.AddDays(-days);
         List<Score> board;
         lock (scores)
             board = scores.Where(s => s.levelmode == levelmode && s.stored >= since)
-                .OrderByDescending(s => double.TryParse(s.score, out double v) ? v : 0).ToList();
-        return JsonSerializer.Serialize(board.Select(s => new Dictionary<string, object> { ["username"] = s.username, ["score"] = long.TryParse(s.score, out long n) ? n : (object)s.score }));
+                .OrderByDescending(Value).ToList();
+        return JsonSerializer.Serialize(board.Select(s => new Dictionary<string, object> { ["username"] = s.username, ["score"] = (long)Math.Round(Value(s), MidpointRounding.AwayFromZero) }));
     }
+
+    static double Value(Score s) => double.TryParse(s.score, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double v) ? v : 0;
 
     static void Write(HttpListenerContext context, string text)
     {
