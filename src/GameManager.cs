@@ -329,9 +329,9 @@ public class GameManager : MonoBehaviour
 
                     case GameMode.move100:
                         if ((100000 - Stats.sessionTimeElapsed) >
-                            PlayerPrefs.GetFloat("jamaica_m100"))
+                            PlayerPrefs.GetFloat("kingston_m100"))
                         {
-                            PlayerPrefs.SetFloat("jamaica_m100",
+                            PlayerPrefs.SetFloat("kingston_m100",
                                 100000 - Stats.sessionTimeElapsed);
                         }
                         break;

@@ -24,7 +24,7 @@ public class SlipTests
     {
         GameManager.gameMode = GameMode.move100;
         var keys = new[] { (Airport.Boston, "boston_m100"), (Airport.LosAngeles, "losangeles_m100"), (Airport.Castlegar, "castlegar_m100"),
-            (Airport.KingstonJamaica, "jamaica_m100"), (Airport.LaGuardia, "newyork_m100"), (Airport.RockyMountain, "rockymt_m100"),
+            (Airport.KingstonJamaica, "kingston_m100"), (Airport.LaGuardia, "newyork_m100"), (Airport.RockyMountain, "rockymt_m100"),
             (Airport.TorontoIsland, "ontario_m100"), (Airport.Vancouver, "vancouver_m100") };
         foreach (var (airport, key) in keys)
         {
