@@ -42,9 +42,7 @@ public class AirportTests : IDisposable
             + "\n" + string.Join("\n", player.Log.Where(l => l.StartsWith("radio") || l.StartsWith("EXC"))));
     }
 
-    /// <summary>Exceptions logged in the airport, less those of the slips issue 6.1 and 6.2 mend.</summary>
-    int NewExceptions(bool departure) => Engine.ExceptionCount - exceptionsBefore - (departure ? player.Log.Count(l => l.StartsWith("EXCEPTION") &&
-        (l.Contains("Emergency.setUpEmergency") || l.Contains("Main.openAircraftPanel"))) : 0);
+    int NewExceptions() => Engine.ExceptionCount - exceptionsBefore;
 
     [Theory]
     [InlineData("trafficPatternB")]
@@ -61,7 +59,7 @@ public class AirportTests : IDisposable
         Assert.InRange(interval, 39f, 58f);
         player.Wait(interval);
         Assert.Equal(2, Active.Count(a => a.arrivalOrDeparture == ArrivalOrDeparture.arrival && a.airborne));
-        Assert.Equal(0, NewExceptions(false));
+        Assert.Equal(0, NewExceptions());
     }
 
     [Theory]
@@ -95,7 +93,7 @@ public class AirportTests : IDisposable
         Assert.Equal(1, arrival.gate);
         RunUntil(() => arrival.flightPhase == FlightPhase.requestingTaxi, 20);
         Assert.Equal("READY", arrival.aircraftLabelText.text.Split('\n')[0]);
-        Assert.Equal(0, NewExceptions(false));
+        Assert.Equal(0, NewExceptions());
     }
 
     [Theory]
@@ -125,7 +123,7 @@ public class AirportTests : IDisposable
         RunUntil(() => departure.airborne, 60);
         // Gone at the end of its path (its pooled aircraft may at once come back as an arrival).
         RunUntil(() => !departure.gameObject.activeSelf || departure.arrivalOrDeparture == ArrivalOrDeparture.arrival, 120);
-        Assert.Equal(0, NewExceptions(true));
+        Assert.Equal(0, NewExceptions());
     }
 
     public void Dispose()
