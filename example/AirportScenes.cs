@@ -52,14 +52,14 @@ public static partial class Scenes
                          "turn1 1550,-150; turn2 1450,-320; holdForOther3 1150,-320; pastHoldForOther3 1000,-320; makeAircraftATaxiIn 800,-320;" +
                          "turn3 600,-320; turn4 350,-320; turn5 250,-420; parkingQueue 150,-420; goAroundEndOfPath 5000,0",
             ["Dep_09"] = "turn1 -650,-420; holdShortLine -800,-200; pastHoldShortLine -800,-100; turnToLineUp -800,0; lineUp -650,0; accelerate -550,0;" +
-                         "rotate_s 300,0; rotate_m 600,0; rotate_l 900,0; departureTurn 3000,0; endOfPath1 6000,2500; endOfPath2 6000,-2500",
+                         "rotate_s 300,0; rotate_m 600,0; rotate_l 900,0; departureTurn 3000,0; endOfPath1 6500,700; endOfPath2 6500,-700",
             ["Arr_27"] = "spawn_ld -2700,-2400,800; spawn_rd -2700,2400,800; spawn_lb 5100,-5500,800; spawn_rb 5100,5500,800;" +
                          "ld 1800,-2400,800; lb 5100,-2400,800; finalLb 5500,-800,800; rd 1800,2400,800; rb 5100,2400,800; finalRb 5500,800,800;" +
                          "final 4600,0; final2 3600,0; final3 2600,0; threshold 1500,0; delayDeceleration 1000,0; decelerateForExit 200,0; exit -500,0;" +
                          "makeAircraftATaxiIn -650,-120; turn1 -650,-300; parkingQueue -600,-420; goAroundEndOfPath -4200,0",
             ["Dep_27"] = "turn1 150,-420; holdForOther3 300,-320; pastHoldForOther3 450,-320; turn2 900,-320; turn3 1300,-320; turn4 1450,-320;" +
                          "turn5 1600,-250; holdShortLine 1650,-170; pastHoldShortLine 1650,-90; turnToLineUp 1650,0; lineUp 1500,0; accelerate 1400,0;" +
-                         "rotate_s 600,0; rotate_m 300,0; rotate_l 0,0; departureTurn -2200,0; endOfPath1 -5200,2500; endOfPath2 -5200,-2500",
+                         "rotate_s 600,0; rotate_m 300,0; rotate_l 0,0; departureTurn -2200,0; endOfPath1 -5700,700; endOfPath2 -5700,-700",
         },
     };
 
