@@ -80,7 +80,7 @@ public static partial class Scenes
     {
         "Sun:Light", "RainPrefab:RainScript", "Terrain:Terrain", "aircraftParent", "Airport/Tower/radar", "Airport/towerCab",
         "windsock1:Wind", "windsock2:Wind", "radarCams/radarCam:Camera", "radarCams/ASDECam:Camera",
-        "UI/Panels/TrafficRate/Panel/labelText:Text", "UI/Panels/TrafficRate/Panel/trafficRateValueText:Text", "UI/Panels/Counter",
+        "UI/Panels/TrafficRate/Panel/labelText:Text", "UI/Panels/achievementNotification/comment:Text", "UI/Panels/TrafficRate/Panel/trafficRateValueText:Text", "UI/Panels/Counter",
         "UI/Panels/Counter/counterLabelText:Text", "UI/Panels/Counter/counterValueText:Text", "UI/Panels/madTweets",
         "UI/Panels/Settings/Panel/TrafficRate", "UI/Panels/Settings/Panel/trafficRateText:Text", "UI/Panels/PopupPause", "UI/Panels/PopupQuit", "UI/Panels/PopupGameOver/Panel/ReplayButton",
         "UI/Panels/Panel_Toolbar/cameraSlider:Slider", "UI/Panels/Panel_Toolbar/sanitySlider:Slider", "UI/Panels/Panel_Toolbar/ScoreText:Text",
