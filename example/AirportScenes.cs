@@ -45,7 +45,7 @@ public static partial class Scenes
         Markers = new Dictionary<string, string>
         {
             ["all"] = "gateAlign1 -15,-420; gateAlign2 -199,-420; gateAlign3 -376,-420; gateStop1 -15,-572; gateStop2 -199,-572; gateStop3 -376,-572;" +
-                      "pushbackStop1 -15,-440; pushbackStop2 -199,-440; pushbackStop3 -376,-440",
+                      "pushbackStop1 -15,-400; pushbackStop2 -199,-400; pushbackStop3 -376,-400",
             ["Arr_09"] = "spawn_ld 3500,2400,800; spawn_rd 3500,-2400,800; spawn_lb -4300,5500,800; spawn_rb -4300,-5500,800;" +
                          "ld -1000,2400,800; lb -4300,2400,800; finalLb -4700,800,800; rd -1000,-2400,800; rb -4300,-2400,800; finalRb -4700,-800,800;" +
                          "final -3800,0; final2 -2800,0; final3 -1800,0; threshold -700,0; delayDeceleration -200,0; decelerateForExit 600,0; exit 1300,0;" +
@@ -183,7 +183,10 @@ public static partial class Scenes
         airport.acLabel = TagPrefab(prefabs);
         airport.explosion = Object("[prefabs]/explosion");
         foreach (string name in new[] { "debris1", "debris2", "debris320", "debris747", "debris757", "debris767", "debrisDH8", "debris_floater" })
-            Object("[prefabs]/" + name + "/part").AddComponent<Rigidbody>();
+        {
+            for (int i = 1; i <= 3; i++) Object("[prefabs]/" + name + "/part" + i).AddComponent<Rigidbody>();
+            Object("[prefabs]/" + name).AddComponent<Debris>();
+        }
         airport.debris320 = Object("[prefabs]/debris320"); airport.debris747 = Object("[prefabs]/debris747"); airport.debris757 = Object("[prefabs]/debris757");
         airport.debris767 = Object("[prefabs]/debris767"); airport.debrisDH8 = Object("[prefabs]/debrisDH8"); airport.debris_floater = Object("[prefabs]/debris_floater");
         GameObject radarTarget = Make("[prefabs]/NewRadarTarget:Image,RadarTargetClickScript");
@@ -206,6 +209,8 @@ public static partial class Scenes
         airport.cam1 = tower.GetComponent<Camera>(); airport.cam2 = threshold.GetComponent<Camera>(); airport.cam3 = sky.GetComponent<Camera>();
         airport.settings = Object("UI/Panels/Settings"); airport.popupPause = Object("UI/Panels/PopupPause");
         airport.popupQuit = Object("UI/Panels/PopupQuit"); airport.popupGameOver = Object("UI/Panels/PopupGameOver");
+        airport.gameOverTitleText = Make("UI/Panels/PopupGameOver/Panel/gameOverTitleText:Text").GetComponent<Text>();
+        airport.gameOverFeedbackText = Make("UI/Panels/PopupGameOver/Panel/gameOverFeedbackText:Text").GetComponent<Text>();
         airport.counterCanvas = Object("UI/Panels/Counter"); airport.trafficRateDisplay = Object("UI/Panels/TrafficRate");
         airport.radarOverlayDisplays = Object("UI/Panels/Panel_Toolbar/newRadarScreens/radarOverlayDisplays");
         airport.achievementNotification = notification.GetComponent<AchievementNotification>();

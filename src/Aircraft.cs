@@ -485,11 +485,13 @@ public class Aircraft : MonoBehaviour
         transform.Find("radar").gameObject.SetActive(true);
 
         // The loop ends only when airportScript advances replayFrameCount to 500. Each frame shows
-        // the recorded pose at that index.
+        // the pose recorded for that frame, the last recorded pose at frame 499.
         while (airportScript.replayFrameCount < 500)
         {
-            transform.position = replayPositionList[airportScript.replayFrameCount];
-            transform.rotation = replayRotationList[airportScript.replayFrameCount];
+            // An aircraft that recorded fewer than 500 frames holds its first pose until its frames come.
+            int frame = Mathf.Max(0, airportScript.replayFrameCount - 500 + replayPositionList.Count);
+            transform.position = replayPositionList[frame];
+            transform.rotation = replayRotationList[frame];
 
             yield return null;
         }
