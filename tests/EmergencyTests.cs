@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using Steamworks;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Issue 4 jobs 8 and 12 at London City from the start: emergencies at the rate chosen in
+/// ChooseGameMode, with the fire trucks; the awards that reach the Steam stand-in.
+/// </summary>
+public class EmergencyTests : IDisposable
+{
+    readonly Player player = new Player();
+    readonly string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+    KingstonJamaica airport;
+
+    /// <summary>From Intro to London City, pattern B (runway 09), at the emergency rate; seeded.</summary>
+    void StartLondonCity(int rate, int seed = 35)
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
+        player.Start();
+        foreach (string action in new[] { "call:selectChooseLevel", "call:GotIt", "call:selectLevel1", "call:trafficPatternB",
+            "set:emergenciesSlider=" + rate, "call:EmergenciesAdjust", "seed:" + seed, "call:selectContinuousPlay" })
+        {
+            player.Do(action);
+            player.Wait(1);
+        }
+        Assert.Equal("LondonCity", Engine.ActiveSceneName);
+        Assert.Equal(rate, GameManager.emergencyRate);
+        airport = UnityEngine.Object.FindObjectOfType<KingstonJamaica>();
+    }
+
+    Aircraft AtGate(int gate) => airport.aircraftScriptList.First(a => a.gameObject.activeSelf && a.gate == gate);
+
+    /// <summary>A click on the aircraft where the tower camera shows it (a second click when a panel is open).</summary>
+    void Pick(Aircraft aircraft)
+    {
+        if (airport.main.panelIsOpen) player.Click(Camera.main.WorldToScreenPoint(aircraft.transform.position), 0);
+        player.Click(Camera.main.WorldToScreenPoint(aircraft.transform.position), 0);
+    }
+
+    void RunUntil(Func<bool> done, int seconds)
+    {
+        for (int s = 0; s < seconds && !done(); s++) player.Wait(1);
+        Assert.True(done(), string.Join("\n", player.Log.Where(l => l.StartsWith("radio") || l.StartsWith("newFlight") || l.StartsWith("EXC"))));
+    }
+
+    [Fact]
+    public void AtRateThreeTheFourthFlightHasAnEmergencyTheTrucksAttendAndItEnds()
+    {
+        StartLondonCity(3);
+        // The first arrival counted one flight; two pushbacks count two more (seed 35: all B737/A320).
+        foreach (int gate in new[] { 1, 2 })
+        {
+            Pick(AtGate(gate));
+            player.Do("call:AircraftPanel.assignTaxi_1");
+        }
+        Assert.Equal(3, airport.emergency.countForRandomEmergency);
+        RunUntil(() => GameManager.emergencyInEffect, 60);
+        Aircraft stricken = airport.emergency.aircraftScript;
+        Assert.Equal(ArrivalOrDeparture.arrival, stricken.arrivalOrDeparture);
+        Assert.Equal(EmergencyType.engine_fire, stricken.currentEmergency);
+        Assert.Equal("EMR", stricken.aircraftLabelEmrText.text);
+        Assert.Equal(0, airport.emergency.countForRandomEmergency);
+
+        RunUntil(() => GameManager.newEmergencyTweet, 20);
+        Assert.Contains("radio: " + stricken.callsign + " engine_fire", player.Log);
+        Assert.Equal(stricken.callsign + " has an engine fire!", airport.achievementNotification.comment.text);
+        Assert.StartsWith("An emergency response is in progress", GameManager.newEmergencyTweet_string);
+
+        // It lands, stops on the runway and both trucks come, spray and leave; the emergency ends.
+        FireTruck truck = airport.fireTruck1.GetComponent<FireTruck>();
+        RunUntil(() => truck.fireTruckState == FireTruck.FireTruckState.attend, 150);
+        Assert.Equal(FlightPhase.disabled, stricken.flightPhase);
+        Assert.Equal(FireTruck.FireTruckState.attend, airport.fireTruck2.GetComponent<FireTruck>().fireTruckState);
+        Assert.True(truck.sprayRequired);
+        RunUntil(() => !GameManager.emergencyInEffect, 40);
+        Assert.Equal(FireTruck.FireTruckState.retreat, truck.fireTruckState);
+        Assert.Equal(FlightPhase.taxiShort, stricken.flightPhase);
+        Assert.Equal("", stricken.aircraftLabelEmrText.text);
+        Assert.Equal(0, Engine.ExceptionCount);
+    }
+
+    /// <summary>At London (Airport.KingstonJamaica) rates 1, 2, 3 make every 12th, 8th, 4th eligible flight an emergency.</summary>
+    [Theory]
+    [InlineData(1, 12)]
+    [InlineData(2, 8)]
+    [InlineData(3, 4)]
+    public void TheRateSetsHowManyEligibleFlightsComeBetweenEmergencies(int rate, int every)
+    {
+        StartLondonCity(rate);
+        Emergency emergency = airport.emergency;
+        Aircraft departure = AtGate(1);
+        Aircraft turboprop = airport.aircraftScriptList.First(a => a.aircraftType == AircraftType.DH8C);
+        emergency.newFlight(turboprop.gameObject, turboprop);
+        Assert.Equal(1, emergency.countForRandomEmergency);
+        while (emergency.countForRandomEmergency < every - 1) emergency.newFlight(departure.gameObject, departure);
+        Assert.False(emergency.preSetupInEffect || GameManager.emergencyInEffect);
+        emergency.newFlight(departure.gameObject, departure);
+        Assert.True(emergency.preSetupInEffect || GameManager.emergencyInEffect);
+        Assert.NotEqual(EmergencyType.none, departure.currentEmergency);
+        // While one is on, no flight is counted.
+        emergency.newFlight(departure.gameObject, departure);
+        Assert.Equal(0, emergency.countForRandomEmergency);
+    }
+
+    [Fact]
+    public void TheMovementThatPassesOneHundredSetsItsSteamAchievement()
+    {
+        // A career of 99 movements saved by earlier sessions.
+        File.WriteAllText(prefs, "{\"make_career_playerprefs\":[\"float\",1],\"jamaica_movements\":[\"float\",99]}");
+        SteamUserStats.Achievements.Clear();
+        StartLondonCity(0);
+        RunUntil(() => Stats.sessionLandings == 1, 150);
+        Assert.Equal(new[] { "crash1" }, SteamUserStats.Achievements);
+        Assert.Contains("[steam] achievement crash1", player.Log);
+        Assert.Equal("You've moved over 100 planes in AM3D Volume 2!", airport.achievementNotification.comment.text);
+        Assert.Equal(1, PlayerPrefs.GetInt("crash1"));
+        Assert.Equal(0, Engine.ExceptionCount);
+    }
+
+    public void Dispose()
+    {
+        player.Dispose();
+        File.Delete(prefs);
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", null);
+    }
+}
