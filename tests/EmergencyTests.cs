@@ -106,17 +106,21 @@ public class EmergencyTests : IDisposable
     }
 
     [Fact]
-    public void TheMovementThatPassesOneHundredSetsItsSteamAchievement()
+    public void AMovementSetsTheAwardsItEarnsOnSteam()
     {
-        // A career of 99 movements saved by earlier sessions.
-        File.WriteAllText(prefs, "{\"make_career_playerprefs\":[\"float\",1],\"jamaica_movements\":[\"float\",99]}");
+        // A career saved by earlier sessions: 21 movements at each other airport, 52 at London (199 in all).
+        string others = string.Concat(new[] { "newyork", "ontario", "rockymt", "vancouver", "castlegar", "losangeles", "boston" }
+            .Select(a => ",\"" + a + "_movements\":[\"float\",21]"));
+        File.WriteAllText(prefs, "{\"make_career_playerprefs\":[\"float\",1],\"jamaica_movements\":[\"float\",52]" + others + "}");
         SteamUserStats.Achievements.Clear();
         StartLondonCity(0);
         RunUntil(() => Stats.sessionLandings == 1, 150);
-        Assert.Equal(new[] { "crash1" }, SteamUserStats.Achievements);
-        Assert.Contains("[steam] achievement crash1", player.Log);
-        Assert.Equal("You've moved over 100 planes in AM3D Volume 2!", airport.achievementNotification.comment.text);
-        Assert.Equal(1, PlayerPrefs.GetInt("crash1"));
+        // Over 20 at every airport: SAFE CONTROLLER; the 200th movement: its tier and the one below.
+        Assert.Equal(new[] { "takeoff", "crash10", "crash1" }, SteamUserStats.Achievements);
+        Assert.Contains("[steam] achievement crash10", player.Log);
+        Assert.Equal("Congrats! You just unlocked the SAFE CONTROLLER award!", airport.achievementNotification.comment.text);
+        Assert.Equal("You've moved over 200 planes in AM3D Volume 2!", airport.achievementNotification.notificationStack_value[0]);
+        Assert.Equal(1, PlayerPrefs.GetInt("takeoff") * PlayerPrefs.GetInt("crash10"));
         Assert.Equal(0, Engine.ExceptionCount);
     }
 
