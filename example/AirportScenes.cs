@@ -197,6 +197,7 @@ public static partial class Scenes
             GameObject truck = At(Make("Airport/fireTruck" + i + ":FireTruck"), -900f + 60f * i, 0f, -500f);
             truck.GetComponent<FireTruck>().light_left = Object("Airport/fireTruck" + i + "/light_left");
             truck.GetComponent<FireTruck>().light_right = Object("Airport/fireTruck" + i + "/light_right");
+            truck.GetComponent<FireTruck>().directionOfAttack = i == 1 ? 1 : -1; // the two come from opposite sides
         }
         airport.fireTruck1 = GameObject.Find("fireTruck1") ?? Object("Airport/fireTruck1");
         airport.fireTruck2 = Object("Airport/fireTruck2");
