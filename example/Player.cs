@@ -34,11 +34,14 @@ public class Player : IDisposable
     /// <summary>Where the web server keeps its scores between runs; none when null.</summary>
     public string ScoresFile = Environment.GetEnvironmentVariable("GAME_SCORES_FILE");
     public GameWebServer Server => server;
+    /// <summary>The seed of UnityEngine.Random, so that a run can be repeated (GAME_RANDOM_SEED, else 2).</summary>
+    public int Seed = int.TryParse(Environment.GetEnvironmentVariable("GAME_RANDOM_SEED"), out int seed) ? seed : 2;
 
     /// <summary>A fresh start: the game's statics as at launch, PlayerPrefs read again, "Intro" loaded.</summary>
     public void Start(string firstScene = "Intro")
     {
         Engine.Reset();
+        UnityEngine.Random.InitState(Seed);
         foreach (var pair in launchStatics) pair.Key.SetValue(null, Copy(pair.Value));
         PlayerPrefs.Reload();
         Engine.Logged += Log.Add;
