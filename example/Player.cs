@@ -34,11 +34,14 @@ public class Player : IDisposable
     /// <summary>Where the web server keeps its scores between runs; none when null.</summary>
     public string ScoresFile = Environment.GetEnvironmentVariable("GAME_SCORES_FILE");
     public GameWebServer Server => server;
+    /// <summary>The seed of UnityEngine.Random, so that a run can be repeated (GAME_RANDOM_SEED, else 2).</summary>
+    public int Seed = int.TryParse(Environment.GetEnvironmentVariable("GAME_RANDOM_SEED"), out int seed) ? seed : 2;
 
     /// <summary>A fresh start: the game's statics as at launch, PlayerPrefs read again, "Intro" loaded.</summary>
     public void Start(string firstScene = "Intro")
     {
         Engine.Reset();
+        UnityEngine.Random.InitState(Seed);
         foreach (var pair in launchStatics) pair.Key.SetValue(null, Copy(pair.Value));
         PlayerPrefs.Reload();
         Engine.Logged += Log.Add;
@@ -62,7 +65,7 @@ public class Player : IDisposable
     /// One action of the user's: call:[Script.]method[=arg] (a button's handler), key:K (press and
     /// release), click:X,Y and rclick:X,Y (mouse at a screen point), clickon:Object (at the object's
     /// place on screen), set:Object=value or type:Object=value (an input field, slider or toggle), wait:SECONDS, screen (print the texts),
-    /// load:Scene (a scene opened straight away, as in the editor), seed:N (Random seeded, for a repeatable run).
+    /// load:Scene (a scene opened straight away, as in the editor), seed:N (Random.InitState, for a repeatable run).
     /// </summary>
     public void Do(string action)
     {
@@ -90,7 +93,7 @@ public class Player : IDisposable
                 }
             case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(arg); Frames(1); break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
-            case "seed": UnityEngine.Random.InitState(int.Parse(arg)); break;
+            case "seed": UnityEngine.Random.InitState(int.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "screen": foreach (string line in ScreenTexts()) Console.WriteLine(line); break;
             default: throw new ArgumentException("unknown action " + action);
         }
