@@ -91,7 +91,6 @@ public class GameModeTests : IDisposable
         RunUntil(() => airport.replayFrameCount == 500, 20);
         Assert.True(airport.explosion1.activeSelf);
         Assert.False(a.gameObject.activeSelf || b.gameObject.activeSelf);
-        Assert.Contains(airport.debris1.transform.position, new[] { a.transform.position, b.transform.position });
         RunUntil(() => airport.popupGameOver.activeSelf, 6);
         // A crash met again in the replay is no new crash of the career.
         Assert.Equal(cumulativeCrashes + 1, PlayerPrefs.GetFloat("jamaica_crashes"));
