@@ -65,7 +65,8 @@ public class Player : IDisposable
     /// One action of the user's: call:[Script.]method[=arg] (a button's handler), key:K (press and
     /// release), click:X,Y and rclick:X,Y (mouse at a screen point), clickon:Object (at the object's
     /// place on screen), set:Object=value or type:Object=value (an input field, slider or toggle), wait:SECONDS, screen (print the texts),
-    /// load:Scene (a scene opened straight away, as in the editor), seed:N (Random.InitState, for a repeatable run).
+    /// load:Scene (a scene opened straight away, as in the editor), seed:N (Random.InitState, for a repeatable run),
+    /// control:SECONDS (the tower played for that long at London City's runway 09, see Tower.cs).
     /// </summary>
     public void Do(string action)
     {
@@ -94,6 +95,7 @@ public class Player : IDisposable
             case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(arg); Frames(1); break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "seed": UnityEngine.Random.InitState(int.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "control": Tower.Control(this, float.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "screen": foreach (string line in ScreenTexts()) Console.WriteLine(line); break;
             default: throw new ArgumentException("unknown action " + action);
         }

@@ -13,10 +13,13 @@ public class GameModeTests : IDisposable
     readonly Player player = new Player();
     KingstonJamaica airport;
 
-    void StartLondonCity(string modeButton)
+    void StartLondonCity(string modeButton, bool fresh = true)
     {
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"));
-        player.Start();
+        if (fresh)
+        {
+            Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"));
+            player.Start();
+        }
         foreach (string action in new[] { "call:selectChooseLevel", "call:GotIt", "call:selectLevel1", "call:trafficPatternB", "call:" + modeButton })
         {
             player.Do(action);
@@ -94,6 +97,87 @@ public class GameModeTests : IDisposable
         RunUntil(() => airport.popupGameOver.activeSelf, 6);
         // A crash met again in the replay is no new crash of the career.
         Assert.Equal(cumulativeCrashes + 1, PlayerPrefs.GetFloat("jamaica_crashes"));
+        Assert.Equal(0, Engine.ExceptionCount);
+    }
+
+    /// <summary>The example's tower player (Tower.cs) plays until the condition holds, else fails.</summary>
+    void Control(Func<bool> done, float seconds)
+    {
+        for (float s = 0; s < seconds && !done(); s += 5)
+        {
+            player.Do("control:5");
+            if (airport.achievementNotification) seen.Add(airport.achievementNotification.comment.text);
+        }
+        Assert.True(done());
+    }
+
+    float Movements => Stats.sessionLandings + Stats.sessionTakeoffs;
+    readonly System.Collections.Generic.HashSet<string> seen = new System.Collections.Generic.HashSet<string>();
+    string Notices => string.Join("|", seen) + "|" + string.Join("|", airport.achievementNotification.notificationStack_value);
+    string TextOf(string name) => Player.Find(name).GetComponent<Text>().text;
+
+    // Each mode is played by the example's tower player; a long mode's clock or count is put near
+    // its end (a 15- to 20-minute shift, a hundred movements) and played to the end from there.
+    [Theory]
+    [InlineData("selectTimeTrial", 900f, "jamaica_tt", "Hurry!  Only 2 minutes left!")]
+    [InlineData("selectTimeTrial20", 1200f, "jamaica_tt20", "One minute left!!")]
+    [InlineData("selectMove100", 0f, "kingston_m100", "You moved 100 planes in ")]
+    [InlineData("selectBuildingTraffic", 0f, "jamaica_bt", "The traffic rate is increasing...")]
+    public void ModesEndAsTheyCountAndKeepTheBestTheAwardsAndTheCareer(string mode, float shift, string best, string notice)
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"));
+        player.Start();
+        PlayerPrefs.SetFloat("jamaica_movements", 99);
+        StartLondonCity(mode, false);
+
+        // The career's 100th movement earns its award, shown as a notice and set on Steam.
+        Control(() => Movements >= 1, 400);
+        Assert.StartsWith("You've moved over 100 planes", airport.achievementNotification.comment.text);
+        Assert.Equal(1, PlayerPrefs.GetInt("crash1"));
+
+        float fed = 0;
+        if (shift > 0)
+        {
+            Assert.Equal("TIME LEFT", airport.counterLabelText.text);
+            Stats.sessionTimeElapsed = shift - 150;
+            Control(() => airport.popupGameOver.activeSelf, 200);
+            Assert.Equal("YOU COMPLETED YOUR SHIFT!", airport.gameOverTitleText.text);
+            Assert.Equal("YOU MOVED " + Movements + " PLANES.", airport.gameOverFeedbackText.text);
+            Assert.InRange(Stats.sessionTimeElapsed, shift, shift + 1);
+            Assert.Equal(Movements, PlayerPrefs.GetFloat(best));
+        }
+        else if (mode == "selectMove100")
+        {
+            Assert.Equal("PLANES LEFT", airport.counterLabelText.text);
+            Stats.sessionLandings += fed = 95;
+            Control(() => airport.popupGameOver.activeSelf, 900);
+            Assert.Equal(100f, Movements);
+            float time = 100000f - PlayerPrefs.GetFloat(best);
+            string shown = Mathf.Floor(time / 60) + ":" + (time % 60).ToString("00");
+            Assert.Equal(shown, PlayerPrefs.GetString("kingston_m100_String"));
+            Assert.Equal("You moved 100 planes in " + shown + "!", airport.gameOverFeedbackText.text);
+        }
+        else
+        {
+            Assert.Equal(4f, GameManager.busyness);
+            fed = 9 - Movements;
+            Stats.sessionLandings += fed;
+            Control(() => Movements >= 10, 300);
+            Assert.Equal(5f, GameManager.busyness);
+            player.Wait(1);
+            Assert.Equal("5", airport.trafficRateValueText.text);
+        }
+        Assert.Contains(notice, Notices);
+        float movements = Movements;
+        Assert.False(GameObject.Find("UI/Panels/PopupGameOver/Panel/ReplayButton"));
+
+        // Quit to the menu: the bests and the career as the menus show them.
+        player.Do("call:quitSceneFunction");
+        player.Do("call:selectLocalHighScores");
+        Assert.Equal(mode == "selectMove100" ? PlayerPrefs.GetString("kingston_m100_String") : movements + " planes",
+            TextOf(best.Replace("kingston", "jamaica")));
+        player.Do("call:selectCareerStats");
+        Assert.Equal((99 + movements - fed).ToString(), TextOf("kingston_planes"));
         Assert.Equal(0, Engine.ExceptionCount);
     }
 
