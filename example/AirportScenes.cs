@@ -212,6 +212,51 @@ public static partial class Scenes
         tower.GetComponent<Settings>().towerCab = airport.towerCab;
         foreach (var c in new MonoBehaviour[] { tower.GetComponent<CameraScript>(), threshold.GetComponent<CameraScript>(), sky.GetComponent<CameraScriptSky>() })
             c.GetType().GetField("airportScript").SetValue(c, airport);
+        AirportUi(tower.GetComponent<Settings>(), airport, spec);
+        // Main's open-panel aircraft is play state, empty in the scene: keys do nothing until an aircraft is picked.
+        afterFill = () => GameObject.Find("main").GetComponent<Main>().aircraftWithOpenPanel = null;
+    }
+
+    /// <summary>
+    /// The settings panel's sliders and the toolbar's zoom slider at the game's defaults, each calling
+    /// what its On Value Changed list names; the other cameras tagged MainCamera (Camera.main follows
+    /// the enabled one); the radar and ASDE panels (350 wide, with their backgrounds and resize
+    /// handles), the older drag-or-tap radar overlays, the lightning and the minimaps.
+    /// </summary>
+    static void AirportUi(Settings settings, KingstonJamaica airport, AirportSpec spec)
+    {
+        (string field, Action call, float min, float max, bool whole, float value)[] sliders =
+        {
+            ("trafficRateSlider", settings.trafficRate, 1f, 10f, true, 5f), ("aircraftTagsSlider", settings.aircraftTags, 0f, 1f, true, 1f),
+            ("swipeDirectionSlider", settings.swipeDirection, 0f, 1f, true, 0f), ("towerHeightSlider", settings.towerHeightAdjust, 0f, 1f, false, spec.Tower.y / 200f),
+            ("weatherSlider", settings.weather, 0f, 1f, true, 0f), ("controlRoomSlider", settings.controlRoom, 0f, 1f, true, 1f),
+            ("commentsSlider", settings.comments, 0f, 1f, true, 0f), ("musicVolumeSlider", settings.musicVolume, 0f, 1f, false, 0.5f),
+            ("soundsVolumeSlider", settings.soundsVolume, 0f, 1f, false, 0.5f), ("voicesVolumeSlider", settings.voicesVolume, 0f, 1f, false, 0.5f),
+            ("cameraSlider", airport.cameraZoom, 15f, 65f, false, 60f),
+        };
+        foreach (var (field, call, min, max, whole, value) in sliders)
+        {
+            string path = field == "cameraSlider" ? "UI/Panels/Panel_Toolbar/cameraSlider" : field == "trafficRateSlider" ? "UI/Panels/Settings/Panel/TrafficRate" : "UI/Panels/Settings/Panel/" + field;
+            Slider slider = Make(path + ":Slider").GetComponent<Slider>();
+            slider.minValue = min; slider.maxValue = max; slider.wholeNumbers = whole; slider.value = value;
+            slider.onValueChanged.AddListener(_ => call());
+            if (field != "cameraSlider") SetField(settings, field, slider);
+        }
+        foreach (string cam in new[] { "Cameras/ThresholdCam", "Cameras/GodCam" }) Object(cam).tag = "MainCamera";
+
+        foreach (string panel in new[] { "NewRadarPanel", "NewAsdePanel" })
+        {
+            string path = "UI/Panels/Panel_Toolbar/newRadarScreens/" + panel;
+            GameObject display = Object(path), bg = Object(path + "Bg", true), dragger = Object(path + "/dragger", true);
+            display.transform.position = bg.transform.position = new Vector3(panel == "NewRadarPanel" ? 1250f : 880f, 200f, 0f);
+            ((RectTransform)display.transform).sizeDelta = ((RectTransform)bg.transform).sizeDelta = new Vector2(350f, 350f);
+            MonoBehaviour script = panel == "NewRadarPanel" ? display.GetComponent<NewRadarDisplay>() : display.GetComponent<NewAsdeDisplay>();
+            SetField(script, "bg", bg); SetField(script, "dragger", dragger);
+        }
+        Make("UI/Panels/Panel_Toolbar/newRadarScreens/radarOverlayDisplays/radar:AdjustRadar");
+        Make("UI/Panels/Panel_Toolbar/newRadarScreens/radarOverlayDisplays/asde:AdjustASDE");
+        Make("Lightning:Lightning,Light");
+        Make("MiniMap:MiniMap"); Make("MiniMapASDE:MiniMapASDE");
     }
 
     static GameObject Vehicle(string path, string type, float x, float z)
@@ -227,7 +272,8 @@ public static partial class Scenes
     {
         string path = "[prefabs]/" + name;
         GameObject go = Make(path + ":Aircraft,AudioSource");
-        Make(path + "/PilotCam:Camera").GetComponent<Camera>().enabled = false;
+        GameObject pilotCam = Make(path + "/PilotCam:Camera");
+        pilotCam.GetComponent<Camera>().enabled = false; pilotCam.tag = "MainCamera";
         Make(path + "/radar:MeshRenderer"); Make(path + "/asde:MeshRenderer"); Make(path + "/asdeGreen:MeshRenderer"); Object(path + "/drop");
         var aircraft = go.GetComponent<Aircraft>();
         foreach (string child in new[] { "engine_fire", "cabin_fire", "smoke", "chute1", "chute2", "chute3", "chute4" })

@@ -62,6 +62,7 @@ public class Player : IDisposable
     /// One action of the user's: call:[Script.]method[=arg] (a button's handler), key:K (press and
     /// release), click:X,Y and rclick:X,Y (mouse at a screen point), clickon:Object (at the object's
     /// place on screen), set:Object=value or type:Object=value (an input field, slider or toggle), wait:SECONDS, screen (print the texts),
+    /// move:X,Y (the mouse, no button), show:[Object:]Type.member (print a value),
     /// load:Scene (a scene opened straight away, as in the editor).
     /// </summary>
     public void Do(string action)
@@ -90,9 +91,29 @@ public class Player : IDisposable
                 }
             case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(arg); Frames(1); break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "move": Input.mousePosition = ParsePoint(arg); Frames(1); break;
+            case "show": Console.WriteLine(arg + " = " + Show(arg)); break;
             case "screen": foreach (string line in ScreenTexts()) Console.WriteLine(line); break;
             default: throw new ArgumentException("unknown action " + action);
         }
+    }
+
+    /// <summary>
+    /// A value of the game, as a debugger shows it: "[Object:]Type.member" (a field or property of the
+    /// Type component on the object, or of the scene's first Type, or a static of the Type).
+    /// </summary>
+    public static object Show(string what)
+    {
+        int colon = what.IndexOf(':'), dot = what.LastIndexOf('.');
+        string typeName = what.Substring(colon + 1, dot - colon - 1), member = what.Substring(dot + 1);
+        Type type = new[] { typeof(GameManager), typeof(Engine), typeof(Text) }.SelectMany(t => t.Assembly.GetTypes()).First(t => t.Name == typeName);
+        const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        MemberInfo m = type.GetMember(member, all).First();
+        bool isStatic = m is FieldInfo f ? f.IsStatic : ((PropertyInfo)m).GetGetMethod(true).IsStatic;
+        object target = isStatic ? null : type == typeof(GameObject) ? Find(what.Substring(0, colon)) : colon > 0 ? (object)Find(what.Substring(0, colon)).GetComponent(type)
+            : Engine.AllObjects().Select(g => g.GetComponent(type)).First(c => c != null);
+        object value = m is FieldInfo field ? field.GetValue(target) : ((PropertyInfo)m).GetValue(target);
+        return value is IFormattable x ? x.ToString(null, CultureInfo.InvariantCulture) : value;
     }
 
     static Vector3 ParsePoint(string s)

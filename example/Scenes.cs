@@ -107,6 +107,7 @@ public static partial class Scenes
         placeholders.Clear();
         if (builders.TryGetValue(name, out Action build) || airportBuilders.TryGetValue(name, out build)) build();
         FillInspectorFields();
+        afterFill?.Invoke(); afterFill = null;
     }
 
     /// <summary>An object at a path ("a/b/c"), made with its parents where they are missing.</summary>
@@ -154,6 +155,8 @@ public static partial class Scenes
 
     // ---- Inspector fields ----
     static readonly Dictionary<(string, Type), object> placeholders = new Dictionary<(string, Type), object>();
+    /// <summary>Set by a builder: empties the fields that the scene leaves empty though the fill would set them.</summary>
+    static Action afterFill;
 
     static void FillInspectorFields()
     {
