@@ -62,7 +62,8 @@ public class Player : IDisposable
     /// One action of the user's: call:[Script.]method[=arg] (a button's handler), key:K (press and
     /// release), click:X,Y and rclick:X,Y (mouse at a screen point), clickon:Object (at the object's
     /// place on screen), set:Object=value or type:Object=value (an input field, slider or toggle), wait:SECONDS, screen (print the texts),
-    /// move:X,Y (the mouse, no button), show:[Object:]Type.member (print a value),
+    /// press:K and release:K (a key or mouse0/mouse1 held down, then let go), move:X,Y (the mouse only), show:[Object:]Type.member (print a value), watch:[Object:]Type.member=SECONDS
+    /// (run that long, printing each change of the value),
     /// load:Scene (a scene opened straight away, as in the editor).
     /// </summary>
     public void Do(string action)
@@ -92,29 +93,57 @@ public class Player : IDisposable
             case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(arg); Frames(1); break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "move": Input.mousePosition = ParsePoint(arg); Frames(1); break;
+            case "press": Input.Press(arg); Frames(1); break;
+            case "release": Input.Release(arg); Frames(1); break;
             case "show": Console.WriteLine(arg + " = " + Show(arg)); break;
+            case "watch":
+                {
+                    int eq = arg.LastIndexOf('=');
+                    string what = arg.Substring(0, eq), last = null;
+                    for (int i = 0; i < Math.Ceiling(float.Parse(arg.Substring(eq + 1), CultureInfo.InvariantCulture) / FrameTime); i++, Frames(1))
+                        if (Show(what) is string now && now != last) Console.WriteLine($"{Time.unscaledTime:0.00}s {what} = {last = now}");
+                    break;
+                }
             case "screen": foreach (string line in ScreenTexts()) Console.WriteLine(line); break;
             default: throw new ArgumentException("unknown action " + action);
         }
     }
 
     /// <summary>
-    /// A value of the game, as a debugger shows it: "[Object:]Type.member" (a field or property of the
-    /// Type component on the object, or of the scene's first Type, or a static of the Type).
+    /// A value of the game, as a debugger shows it: "[Object:]Type.member[.member...]": a static of the
+    /// Type, or a member of the Type component on the object (else of the scene's first Type); a later
+    /// part is a member, else a component of what came before; over a list, an index or else taken of each element.
     /// </summary>
-    public static object Show(string what)
+    public static string Show(string what)
     {
-        int colon = what.IndexOf(':'), dot = what.LastIndexOf('.');
-        string typeName = what.Substring(colon + 1, dot - colon - 1), member = what.Substring(dot + 1);
-        Type type = new[] { typeof(GameManager), typeof(Engine), typeof(Text) }.SelectMany(t => t.Assembly.GetTypes()).First(t => t.Name == typeName);
-        const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        MemberInfo m = type.GetMember(member, all).First();
-        bool isStatic = m is FieldInfo f ? f.IsStatic : ((PropertyInfo)m).GetGetMethod(true).IsStatic;
-        object target = isStatic ? null : type == typeof(GameObject) ? Find(what.Substring(0, colon)) : colon > 0 ? (object)Find(what.Substring(0, colon)).GetComponent(type)
-            : Engine.AllObjects().Select(g => g.GetComponent(type)).First(c => c != null);
-        object value = m is FieldInfo field ? field.GetValue(target) : ((PropertyInfo)m).GetValue(target);
-        return value is IFormattable x ? x.ToString(null, CultureInfo.InvariantCulture) : value;
+        try { return ShowOrThrow(what); }
+        catch (Exception e) when (!(e is ArgumentException)) { throw new ArgumentException("cannot show " + what + ": " + e.Message); }
     }
+    static string ShowOrThrow(string what)
+    {
+        int colon = what.IndexOf(':');
+        string[] path = what.Substring(colon + 1).Split('.');
+        Type type = Types.First(t => t.Name == path[0]);
+        MemberInfo m = type.GetMember(path[1], All).First();
+        bool isStatic = m is FieldInfo f ? f.IsStatic : ((PropertyInfo)m).GetGetMethod(true).IsStatic;
+        object value = isStatic ? null : type == typeof(GameObject) ? Find(what.Substring(0, colon)) : colon > 0 ? (object)Find(what.Substring(0, colon)).GetComponent(type)
+            : Engine.AllObjects().Select(g => g.GetComponent(type)).First(c => c != null);
+        foreach (string name in path.Skip(1)) value = Step(value, type, name);
+        return Format(value);
+    }
+    static readonly Type[] Types = new[] { typeof(GameManager), typeof(Engine), typeof(Text) }.SelectMany(t => t.Assembly.GetTypes()).ToArray();
+    const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy;
+    static object Step(object target, Type type, string name)
+    {
+        if (target is IList items && int.TryParse(name, out int index)) return items[index];
+        if (target is IList list) return list.Cast<object>().Select(e => Step(e, e?.GetType(), name)).ToList();
+        MemberInfo m = (target?.GetType() ?? type).GetMember(name, All).FirstOrDefault();
+        if (m == null) return (target as GameObject ?? ((Component)target).gameObject).GetComponent(Types.First(t => t.Name == name));
+        return m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target);
+    }
+    static string Format(object value) =>
+        value is IList list ? "[" + string.Join(", ", list.Cast<object>().Select(Format)) + "]"
+        : value is IFormattable x ? x.ToString(null, CultureInfo.InvariantCulture) : value?.ToString() ?? "null";
 
     static Vector3 ParsePoint(string s)
     {

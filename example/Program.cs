@@ -2,7 +2,7 @@
 // the scene changes and the game's log lines, then the texts on screen.
 //   dotnet run --project example -- call:selectChooseLevel wait:2 key:h click:720,450 ...
 // Actions (see Player.Do): call:[Script.]method[=arg], key:K, click:X,Y, rclick:X,Y, clickon:Object,
-// set:Object=value, wait:SECONDS, scroll:N, load:Scene, screen, move:X,Y, show:[Object:]Type.member.
+// set:Object=value, wait:SECONDS, scroll:N, load:Scene, screen, press:K, release:K, move:X,Y, show:[Object:]Type.member, watch:[Object:]Type.member=SECONDS.
 using System;
 using System.Linq;
 

@@ -48,7 +48,7 @@ public class MiniMap : MonoBehaviour
 {
         Quaternion target = new Quaternion();
         float offset = -towerCam.transform.localEulerAngles.y + 93;
-        target.eulerAngles = new Vector3(miniMapCamera.transform.localEulerAngles.x, miniMapCamera.transform.localEulerAngles.y, offset);
+        target.eulerAngles = new Vector3(miniMapCamera.transform.localEulerAngles.x, miniMapCamera.transform.localEulerAngles.x, offset);
         miniMapCamera.transform.rotation = target;
     }
 
