@@ -40,9 +40,18 @@ public class EmergencyTests : IDisposable
         player.Click(Camera.main.WorldToScreenPoint(aircraft.transform.position), 0);
     }
 
-    void RunUntil(Func<bool> done, int seconds)
+    void RunUntil(Func<bool> done, int seconds, Aircraft stricken = null)
     {
-        for (int s = 0; s < seconds && !done(); s++) player.Wait(1);
+        for (int s = 0; s < seconds && !done(); s++)
+        {
+            // As a controller does: others on final go around while the stricken aircraft needs the runway.
+            foreach (Aircraft other in airport.aircraftScriptList.Where(a => stricken != null && a != stricken && a.gameObject.activeSelf && a.flightPhase == FlightPhase.final))
+            {
+                Pick(other);
+                player.Do("key:g");
+            }
+            player.Wait(1);
+        }
         Assert.True(done(), string.Join("\n", player.Log.Where(l => l.StartsWith("radio") || l.StartsWith("newFlight") || l.StartsWith("EXC"))));
     }
 
@@ -71,12 +80,13 @@ public class EmergencyTests : IDisposable
 
         // It lands, stops on the runway and both trucks come, spray and leave; the emergency ends.
         FireTruck truck = airport.fireTruck1.GetComponent<FireTruck>();
-        RunUntil(() => truck.fireTruckState == FireTruck.FireTruckState.attend, 150);
+        RunUntil(() => truck.fireTruckState == FireTruck.FireTruckState.attend, 150, stricken);
         Assert.Equal(FlightPhase.disabled, stricken.flightPhase);
         Assert.Equal(FireTruck.FireTruckState.attend, airport.fireTruck2.GetComponent<FireTruck>().fireTruckState);
         Assert.True(truck.sprayRequired);
-        RunUntil(() => !GameManager.emergencyInEffect, 40);
-        Assert.Equal(FireTruck.FireTruckState.retreat, truck.fireTruckState);
+        RunUntil(() => !GameManager.emergencyInEffect, 40, stricken);
+        // The first truck to retreat ends it.
+        Assert.Contains(new[] { truck, airport.fireTruck2.GetComponent<FireTruck>() }, t => t.fireTruckState == FireTruck.FireTruckState.retreat);
         Assert.Equal(FlightPhase.taxiShort, stricken.flightPhase);
         Assert.Equal("", stricken.aircraftLabelEmrText.text);
         Assert.Equal(0, Engine.ExceptionCount);
