@@ -55,7 +55,7 @@ public static class Tower
                 Order(player, blocker, "call:AircraftPanel.assignTaxi_1");
             // One held on its way in for 20 s: the taxi-in panel's traffic jam button.
             else if (Time.time - heldSince[a] > 20 && Is(a, FlightPhase.taxiIn))
-                Order(player, a, "call:AircraftPanel.trafficJam");
+                Order(player, a, "call:AircraftPanel.trafficJam", () => GameObject.Find("UI/Panels/Panel_TaxiIn/Panel/trafficJam") && a.stopForTraffic != -1);
         }
 
         // Gates: the longest waiting departure taxis when none is on its way out.
@@ -83,14 +83,14 @@ public static class Tower
         return distance;
     }
 
-    /// <summary>Picks the aircraft by a click where it shows; gives the order when its panel opened.</summary>
-    static void Order(Player player, Aircraft aircraft, string action)
+    /// <summary>Picks the aircraft by a click where it shows; gives the order when its panel opened (and shows the button).</summary>
+    static void Order(Player player, Aircraft aircraft, string action, System.Func<bool> shown = null)
     {
         Vector3 onScreen = Camera.main.WorldToScreenPoint(aircraft.transform.position);
         if (onScreen.z <= 0) return;
         player.Click(onScreen, 0);
         Main main = Object.FindObjectOfType<Main>();
-        if (main.aircraftWithOpenPanel == aircraft) player.Do(action);
+        if (main.aircraftWithOpenPanel == aircraft && (shown == null || shown())) player.Do(action);
         if (main.aircraftWithOpenPanel != null) player.Do("call:AircraftPanel.closePanel");
     }
 }
