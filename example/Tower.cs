@@ -1,7 +1,7 @@
 // The player at the tower for long runs (action control:SECONDS), London City runway 09 (pattern
 // button "trafficPatternB"): once a second it does what a careful player does, through the game's
 // own input: a click on the aircraft where the tower camera shows it, then a key (c cross, t take
-// off, g go around) or the open panel's button (taxi). It clears the gates' departures one at a
+// off, g go around) or the open panel's button (taxi). It clears the gates' departures two at a
 // time (and a parked aircraft that holds up a taxiing one), clears crossings, clears a departure
 // at the hold line for takeoff when no arrival is near and the runway is empty, and sends an
 // arrival around when it closes on the one ahead on final. It stops when the game is over.
@@ -36,10 +36,10 @@ public static class Tower
             if (finals[i - 1].transform.position.x - finals[i].transform.position.x < 1500)
                 Order(player, finals[i], "key:g");
 
-        // Takeoff: the departure at the hold line, when every arrival is more than 7000 along its way
-        // from the threshold (it needs some 40 s to line up and climb away) and no one else is on the runway.
+        // Takeoff: the departure at the hold line, when every arrival is more than 6000 along its way
+        // from the threshold (some 35 s: it lines up and is well down the runway by then) and no one else is on the runway.
         Aircraft ready = active.FirstOrDefault(a => Is(a, FlightPhase.taxiOut) && a.speed == 0 && a.aircraftPath.holdShortLine.expired && a.stopForTraffic == -1);
-        bool arrivalNear = active.Any(a => a.airborne && ToThreshold(a) < 7000);
+        bool arrivalNear = active.Any(a => a.airborne && ToThreshold(a) < 6000);
         bool runwayBusy = active.Any(a => a != ready && !Is(a, FlightPhase.landingRoll) && Mathf.Abs(a.transform.position.z) < 120
             && a.transform.position.y < 150 && a.transform.position.x > -900 && a.transform.position.x < 1700);
         if (ready != null && !arrivalNear && !runwayBusy)
@@ -58,8 +58,8 @@ public static class Tower
                 Order(player, a, "call:AircraftPanel.trafficJam", () => GameObject.Find("UI/Panels/Panel_TaxiIn/Panel/trafficJam") && a.stopForTraffic != -1);
         }
 
-        // Gates: the longest waiting departure taxis when none is on its way out.
-        if (!active.Any(a => Is(a, FlightPhase.taxiOut, FlightPhase.pastHoldLine, FlightPhase.takeoff, FlightPhase.rotate)))
+        // Gates: the longest waiting departure taxis when fewer than two are on their way out.
+        if (active.Count(a => Is(a, FlightPhase.taxiOut, FlightPhase.pastHoldLine)) < 2)
         {
             Aircraft parked = active.Where(a => Is(a, FlightPhase.requestingTaxi)).OrderBy(a => a.timeStartedWaitingAtGate).FirstOrDefault();
             if (parked != null)
