@@ -45,7 +45,7 @@ public static partial class Scenes
         Markers = new Dictionary<string, string>
         {
             ["all"] = "gateAlign1 -15,-420; gateAlign2 -199,-420; gateAlign3 -376,-420; gateStop1 -15,-572; gateStop2 -199,-572; gateStop3 -376,-572;" +
-                      "pushbackStop1 -15,-440; pushbackStop2 -199,-440; pushbackStop3 -376,-440",
+                      "pushbackStop1 -15,-400; pushbackStop2 -199,-400; pushbackStop3 -376,-400",
             ["Arr_09"] = "spawn_ld 3500,2400,800; spawn_rd 3500,-2400,800; spawn_lb -4300,5500,800; spawn_rb -4300,-5500,800;" +
                          "ld -1000,2400,800; lb -4300,2400,800; finalLb -4700,800,800; rd -1000,-2400,800; rb -4300,-2400,800; finalRb -4700,-800,800;" +
                          "final -3800,0; final2 -2800,0; final3 -1800,0; threshold -700,0; delayDeceleration -200,0; decelerateForExit 600,0; exit 1300,0;" +
@@ -72,6 +72,8 @@ public static partial class Scenes
         "changeArrowDirectionDown holdForOther1 pastHoldForOther1 holdForOther2 pastHoldForOther2 holdForOther3 pastHoldForOther3 holdForOther4 pastHoldForOther4").Split(' ');
     static IEnumerable<string> AllMarkers(int gates) =>
         Enumerable.Range(1, gates).SelectMany(i => new[] { "gateAlign" + i, "gateStop" + i, "pushbackStop" + i });
+    /// <summary>Inspector fields the airport scenes leave empty: what the code sets while it plays (the aircraft whose panel is open).</summary>
+    static readonly HashSet<string> LeftEmpty = new HashSet<string> { "Main.aircraftWithOpenPanel", "Main.aircraftWithPanelToBeRefreshed", "AircraftPanel.aircraft" };
     /// <summary>Where a marker that no route passes stands.</summary>
     static readonly Vector3 OffRoute = new Vector3(30000f, 0f, 30000f);
 
