@@ -143,9 +143,9 @@ public class MenuTests
             ("selectTimeTrial", GameMode.timeTrial), ("selectMove100", GameMode.move100), ("selectFire", GameMode.fire), ("selectLargeFire", GameMode.largeFire) };
         foreach (var (handler, mode) in modes)
         {
-            run.Restart("ChooseGameMode");
-            GameManager.airport = Airport.Boston;
-            run.Do("call:" + handler, "wait:0.1");
+            // From the start: San Francisco's scene needs the GameManager that Intro keeps.
+            run.Restart();
+            run.Do("call:selectChooseLevel", "call:selectLevel8", "wait:0.1", "call:trafficPatternB", "call:" + handler, "wait:0.1");
             Assert.Equal(mode, GameManager.gameMode);
             Assert.Equal("SanFrancisco", run.Scene);
         }

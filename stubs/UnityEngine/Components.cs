@@ -23,9 +23,22 @@ namespace UnityEngine
         /// <summary>The viewport, in parts of the screen.</summary>
         public Rect rect = new Rect(0, 0, 1, 1);
 
-        public static Camera main =>
-            Engine.AllObjects().Where(g => g.activeInHierarchy && g.tag == "MainCamera")
-                .Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
+        public static Camera main
+        {
+            get
+            {
+                // The scene's objects are scanned once a frame (the game asks for it per aircraft per frame).
+                if (mainCandidatesFrame != Engine.FrameCount || Engine.FrameCount == 0 || mainCandidates.Any(c => !c)) mainCandidates = null;
+                if (mainCandidates == null)
+                {
+                    mainCandidates = Engine.AllObjects().Where(g => g.tag == "MainCamera").Select(g => g.GetComponent<Camera>()).Where(c => c != null).ToArray();
+                    mainCandidatesFrame = Engine.FrameCount;
+                }
+                return mainCandidates.FirstOrDefault(c => c.gameObject.activeInHierarchy && c.enabled);
+            }
+        }
+        static Camera[] mainCandidates;
+        static int mainCandidatesFrame = -1;
         public static Camera[] allCameras =>
             Engine.AllObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Camera>()).Where(c => c != null && c.enabled).ToArray();
 
