@@ -1,17 +1,18 @@
 // The other seven airport scenes (Chicago, Miami, Toronto, Lukla, JFK, Hong Kong, San Francisco)
 // and the two legacy scene names, built by the shared roster (AirportScenes.cs) from an AirportSpec
 // each. The gate stands are the ones the airport script parks its departures at; the rest is a
-// made-up plain geometry, laid out by Field below the same way for every airport:
-// - the runways cross at one point 2800 north of the apron hub; parallel runways stand 400 apart
-//   (L to the left of the lower-numbered direction); a runway is 3000 long;
-// - an arrival group (Arr_XX) has London City's circuit around its threshold, touches down, exits
-//   2300 down the runway, turns off to the apron side, where all its turn and hold-for-other
-//   markers stand together (so that every route class's own order of them passes there), then
-//   makeAircraftATaxiIn, then the parking queue at the apron entry;
-// - a departure group (Dep_XX) has its turn and hold-for-other markers together short of the hold
-//   short line, then London City's line up, roll, rotation and departure points;
-// - "all": each gate's stop at its stand, its align point and pushback stop behind it, and the
-//   apron's outer and inner taxi points at the hub, which every gate route passes.
+// made-up plain geometry, laid out by Field the same way for every airport:
+// - "all": each gate's stop at its stand, its align point 150 and its pushback stop 120 behind it
+//   (against the parked heading), and the apron's outer and inner taxi points at one hub, chosen
+//   per airport clear of the stands, which every gate route passes;
+// - the runways cross at one point beyond the hub, clear of the stands; parallel runways stand 400
+//   apart (L to the left of the lower-numbered direction); a runway is 3000 long (Lukla 1600);
+// - an arrival group (Arr_XX) has London City's circuit around its threshold, exits 2300 down the
+//   runway (scaled with the length) and leaves it straight to the apron side: its turn markers,
+//   then its holds for the other runway, then the points past them, makeAircraftATaxiIn, and the
+//   parking queue; so every route class's own order of those names lies on that one line;
+// - a departure group (Dep_XX) comes the same way to the runway start: turns, holds, points past
+//   them, the hold short line, then London City's line up, roll, rotation and departure points.
 // Markers that only flag crossings and backtracks stand off every route, as in AirportScenes.cs.
 using System;
 using System.Collections.Generic;
@@ -66,7 +67,7 @@ public static partial class Scenes
 
     // Lukla's route classes read the gate points under their own groups: Arr_06 and Dep_24.
     static readonly AirportSpec Lukla = Field("DHC61 DHC62 DHC63 D2281 D2282 D2283".Split(' '), "06/24", new[] {
-        (4658.8f, 6233.2f, 176f), (4594.4f, 6229.4f, 176f), (4527.7f, 6225.0f, 176f) }, (4594f, 6800f), gatesUnder: new[] { "Arr_06", "Dep_24" });
+        (4658.8f, 6233.2f, 176f), (4594.4f, 6229.4f, 176f), (4527.7f, 6225.0f, 176f) }, (4594f, 6800f), gatesUnder: new[] { "Arr_06", "Dep_24" }, length: 1600f);
 
     static readonly AirportSpec Jfk = Field(BigRoster, "04L/22R 04R/22L 13L/31R 13R/31L", new[] {
         (-59.2f, -1174f, 301f), (-39.3f, -1073.2f, 247f), (-121.09f, -997.84f, 209f), (-293.57f, -897.84f, 209f), (-462.1f, -795.5f, 209f),
@@ -84,7 +85,7 @@ public static partial class Scenes
     /// An airport on the plain geometry above: its prefab roster, its runways ("09L/27R ..."), its
     /// gate stands (x, z, heading) as the airport script parks at them.
     /// </summary>
-    static AirportSpec Field(string[] prefabs, string runways, (float x, float z, float heading)[] gates, (float x, float z) hub, string[] gatesUnder = null)
+    static AirportSpec Field(string[] prefabs, string runways, (float x, float z, float heading)[] gates, (float x, float z) hub, string[] gatesUnder = null, float length = 3000f)
     {
         Vector3 Dir(float heading) => Quaternion.Euler(0f, heading, 0f) * Vector3.forward;
         var markers = new Dictionary<string, List<string>>();
@@ -98,7 +99,7 @@ public static partial class Scenes
         Vector3[] stands = gates.Select(g => new Vector3(g.x, 0f, g.z)).ToArray();
         Vector3[] aligns = gates.Select((g, i) => stands[i] - 150f * Dir(g.heading)).ToArray();
         Vector3 apron = new Vector3(hub.x, 0f, hub.z), away = (apron - stands.Aggregate(Vector3.zero, (a, b) => a + b) / stands.Length).normalized, crossing = apron;
-        while (stands.Any(p => (p - crossing).magnitude < 1800f)) crossing += 100f * away;
+        while (stands.Any(p => (p - crossing).magnitude < length / 2f + 500f)) crossing += 100f * away;
         foreach (string group in new[] { "all" }.Concat(gatesUnder ?? new string[0]))
             for (int i = 0; i < gates.Length; i++)
             {
@@ -117,9 +118,10 @@ public static partial class Scenes
             foreach (string runway in ends)
             {
                 float heading = runway == ends[0] ? lowHeading : lowHeading + 180f;
-                Vector3 f = Dir(heading), left = Dir(heading - 90f), start = centre - 1500f * f;
+                Vector3 f = Dir(heading), left = Dir(heading - 90f), start = centre - length / 2f * f;
                 float apronSide = Vector3.Dot(left, apron - start) > 0 ? 1f : -1f;
                 Vector3 At(float u, float v, float y = 0f) => start + u * f + v * left + new Vector3(0f, y, 0f);
+                float k = length / 3000f; // along the runway, from the threshold
 
                 string arr = "Arr_" + runway, dep = "Dep_" + runway;
                 foreach (var (name, u, v) in new[] { ("spawn_ld", 4200f, 2400f), ("ld", -300f, 2400f), ("lb", -3600f, 2400f), ("finalLb", -4000f, 800f), ("spawn_lb", -3600f, 5500f) })
@@ -127,21 +129,21 @@ public static partial class Scenes
                     Put(arr, name, At(u, v, 800f));
                     Put(arr, name.Replace("ld", "rd").Replace("lb", "rb").Replace("Lb", "Rb"), At(u, -v, 800f));
                 }
-                foreach (var (name, u) in new[] { ("final", -3100f), ("final2", -2100f), ("final3", -1100f), ("threshold", 0f), ("delayDeceleration", 500f),
-                    ("decelerateForExit", 1500f), ("exit", 2300f), ("goAroundEndOfPath", 5700f) })
+                foreach (var (name, u) in new[] { ("final", -3100f), ("final2", -2100f), ("final3", -1100f), ("threshold", 0f), ("delayDeceleration", 500f * k),
+                    ("decelerateForExit", 1500f * k), ("exit", 2300f * k), ("goAroundEndOfPath", 5700f) })
                     Put(arr, name, At(u, 0f));
                 Put(arr, "goAroundEndOfPath2", At(5700f, 2400f));
                 // The way off: straight from the exit to the apron side, past the turns, the holds
                 // for the other runway and the points past them, makeAircraftATaxiIn, the queue.
-                foreach (string name in TaxiMarkers) Put(arr, name, At(2300f, (name.StartsWith("turn") ? 100f : name.StartsWith("hold") ? 200f : 300f) * apronSide));
-                Put(arr, "makeAircraftATaxiIn", At(2300f, 400f * apronSide));
-                Put(arr, "parkingQueue", At(2300f, 700f * apronSide));
+                foreach (string name in TaxiMarkers) Put(arr, name, At(2300f * k, (name.StartsWith("turn") ? 100f : name.StartsWith("hold") ? 200f : 300f) * apronSide));
+                Put(arr, "makeAircraftATaxiIn", At(2300f * k, 400f * apronSide));
+                Put(arr, "parkingQueue", At(2300f * k, 700f * apronSide));
 
                 // The way out: from the apron side straight to the runway start, past the turns,
                 // the holds for the other runway and the points past them, the hold short line.
                 foreach (string name in TaxiMarkers) Put(dep, name, At(60f, (name.StartsWith("turn") ? 800f : name.StartsWith("hold") ? 650f : 500f) * apronSide));
                 foreach (var (name, u, v) in new[] { ("holdShortLine", 60f, 200f * apronSide), ("pastHoldShortLine", 60f, 100f * apronSide), ("turnToLineUp", 60f, 0f),
-                    ("lineUp", 200f, 0f), ("accelerate", 300f, 0f), ("rotate_s", 1200f, 0f), ("rotate_m", 1500f, 0f), ("rotate_l", 1800f, 0f), ("departureTurn", 4000f, 0f),
+                    ("lineUp", 200f, 0f), ("accelerate", 300f, 0f), ("rotate_s", 1200f * k, 0f), ("rotate_m", 1500f * k, 0f), ("rotate_l", 1800f * k, 0f), ("departureTurn", 4000f, 0f),
                     ("endOfPath1", 7000f, 2500f), ("endOfPath2", 7000f, -2500f) })
                     Put(dep, name, At(u, v));
             }
