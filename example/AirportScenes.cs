@@ -52,14 +52,14 @@ public static partial class Scenes
                          "turn1 1550,-150; turn2 1450,-320; holdForOther3 1150,-320; pastHoldForOther3 1000,-320; makeAircraftATaxiIn 800,-320;" +
                          "turn3 600,-320; turn4 350,-320; turn5 250,-420; parkingQueue 150,-420; goAroundEndOfPath 5000,0",
             ["Dep_09"] = "turn1 -650,-420; holdShortLine -800,-200; pastHoldShortLine -800,-100; turnToLineUp -800,0; lineUp -650,0; accelerate -550,0;" +
-                         "rotate_s 300,0; rotate_m 600,0; rotate_l 900,0; departureTurn 3000,0; endOfPath1 6000,2500; endOfPath2 6000,-2500",
+                         "rotate_s 300,0; rotate_m 600,0; rotate_l 900,0; departureTurn 3000,0; endOfPath1 6500,700; endOfPath2 6500,-700",
             ["Arr_27"] = "spawn_ld -2700,-2400,800; spawn_rd -2700,2400,800; spawn_lb 5100,-5500,800; spawn_rb 5100,5500,800;" +
                          "ld 1800,-2400,800; lb 5100,-2400,800; finalLb 5500,-800,800; rd 1800,2400,800; rb 5100,2400,800; finalRb 5500,800,800;" +
                          "final 4600,0; final2 3600,0; final3 2600,0; threshold 1500,0; delayDeceleration 1000,0; decelerateForExit 200,0; exit -500,0;" +
                          "makeAircraftATaxiIn -650,-120; turn1 -650,-300; parkingQueue -600,-420; goAroundEndOfPath -4200,0",
             ["Dep_27"] = "turn1 150,-420; holdForOther3 300,-320; pastHoldForOther3 450,-320; turn2 900,-320; turn3 1300,-320; turn4 1450,-320;" +
                          "turn5 1600,-250; holdShortLine 1650,-170; pastHoldShortLine 1650,-90; turnToLineUp 1650,0; lineUp 1500,0; accelerate 1400,0;" +
-                         "rotate_s 600,0; rotate_m 300,0; rotate_l 0,0; departureTurn -2200,0; endOfPath1 -5200,2500; endOfPath2 -5200,-2500",
+                         "rotate_s 600,0; rotate_m 300,0; rotate_l 0,0; departureTurn -2200,0; endOfPath1 -5700,700; endOfPath2 -5700,-700",
         },
     };
 
@@ -80,7 +80,7 @@ public static partial class Scenes
     {
         "Sun:Light", "RainPrefab:RainScript", "Terrain:Terrain", "aircraftParent", "Airport/Tower/radar", "Airport/towerCab",
         "windsock1:Wind", "windsock2:Wind", "radarCams/radarCam:Camera", "radarCams/ASDECam:Camera",
-        "UI/Panels/TrafficRate/Panel/labelText:Text", "UI/Panels/TrafficRate/Panel/trafficRateValueText:Text", "UI/Panels/Counter",
+        "UI/Panels/TrafficRate/Panel/labelText:Text", "UI/Panels/achievementNotification/comment:Text", "UI/Panels/TrafficRate/Panel/trafficRateValueText:Text", "UI/Panels/Counter",
         "UI/Panels/Counter/counterLabelText:Text", "UI/Panels/Counter/counterValueText:Text", "UI/Panels/madTweets",
         "UI/Panels/Settings/Panel/TrafficRate", "UI/Panels/Settings/Panel/trafficRateText:Text", "UI/Panels/PopupPause", "UI/Panels/PopupQuit", "UI/Panels/PopupGameOver/Panel/ReplayButton",
         "UI/Panels/Panel_Toolbar/cameraSlider:Slider", "UI/Panels/Panel_Toolbar/sanitySlider:Slider", "UI/Panels/Panel_Toolbar/ScoreText:Text",
@@ -197,6 +197,7 @@ public static partial class Scenes
             GameObject truck = At(Make("Airport/fireTruck" + i + ":FireTruck"), -900f + 60f * i, 0f, -500f);
             truck.GetComponent<FireTruck>().light_left = Object("Airport/fireTruck" + i + "/light_left");
             truck.GetComponent<FireTruck>().light_right = Object("Airport/fireTruck" + i + "/light_right");
+            truck.GetComponent<FireTruck>().directionOfAttack = i == 1 ? 1 : -1; // the two come from opposite sides
         }
         airport.fireTruck1 = GameObject.Find("fireTruck1") ?? Object("Airport/fireTruck1");
         airport.fireTruck2 = Object("Airport/fireTruck2");
@@ -212,6 +213,51 @@ public static partial class Scenes
         tower.GetComponent<Settings>().towerCab = airport.towerCab;
         foreach (var c in new MonoBehaviour[] { tower.GetComponent<CameraScript>(), threshold.GetComponent<CameraScript>(), sky.GetComponent<CameraScriptSky>() })
             c.GetType().GetField("airportScript").SetValue(c, airport);
+        AirportUi(tower.GetComponent<Settings>(), airport, spec);
+        // Main's open-panel aircraft is play state, empty in the scene: keys do nothing until an aircraft is picked.
+        afterFill = () => GameObject.Find("main").GetComponent<Main>().aircraftWithOpenPanel = null;
+    }
+
+    /// <summary>
+    /// The settings panel's sliders and the toolbar's zoom slider at the game's defaults, each calling
+    /// what its On Value Changed list names; the other cameras tagged MainCamera (Camera.main follows
+    /// the enabled one); the radar and ASDE panels (350 wide, with their backgrounds and resize
+    /// handles), the older drag-or-tap radar overlays, the lightning and the minimaps.
+    /// </summary>
+    static void AirportUi(Settings settings, KingstonJamaica airport, AirportSpec spec)
+    {
+        (string field, Action call, float min, float max, bool whole, float value)[] sliders =
+        {
+            ("trafficRateSlider", settings.trafficRate, 1f, 10f, true, 5f), ("aircraftTagsSlider", settings.aircraftTags, 0f, 1f, true, 1f),
+            ("swipeDirectionSlider", settings.swipeDirection, 0f, 1f, true, 0f), ("towerHeightSlider", settings.towerHeightAdjust, 0f, 1f, false, spec.Tower.y / 200f),
+            ("weatherSlider", settings.weather, 0f, 1f, true, 0f), ("controlRoomSlider", settings.controlRoom, 0f, 1f, true, 1f),
+            ("commentsSlider", settings.comments, 0f, 1f, true, 0f), ("musicVolumeSlider", settings.musicVolume, 0f, 1f, false, 0.5f),
+            ("soundsVolumeSlider", settings.soundsVolume, 0f, 1f, false, 0.5f), ("voicesVolumeSlider", settings.voicesVolume, 0f, 1f, false, 0.5f),
+            ("cameraSlider", airport.cameraZoom, 15f, 65f, false, 60f),
+        };
+        foreach (var (field, call, min, max, whole, value) in sliders)
+        {
+            string path = field == "cameraSlider" ? "UI/Panels/Panel_Toolbar/cameraSlider" : field == "trafficRateSlider" ? "UI/Panels/Settings/Panel/TrafficRate" : "UI/Panels/Settings/Panel/" + field;
+            Slider slider = Make(path + ":Slider").GetComponent<Slider>();
+            slider.minValue = min; slider.maxValue = max; slider.wholeNumbers = whole; slider.value = value;
+            slider.onValueChanged.AddListener(_ => call());
+            if (field != "cameraSlider") SetField(settings, field, slider);
+        }
+        foreach (string cam in new[] { "Cameras/ThresholdCam", "Cameras/GodCam" }) Object(cam).tag = "MainCamera";
+
+        foreach (string panel in new[] { "NewRadarPanel", "NewAsdePanel" })
+        {
+            string path = "UI/Panels/Panel_Toolbar/newRadarScreens/" + panel;
+            GameObject display = Object(path), bg = Object(path + "Bg", true), dragger = Object(path + "/dragger", true);
+            display.transform.position = bg.transform.position = new Vector3(panel == "NewRadarPanel" ? 1250f : 880f, 200f, 0f);
+            ((RectTransform)display.transform).sizeDelta = ((RectTransform)bg.transform).sizeDelta = new Vector2(350f, 350f);
+            MonoBehaviour script = panel == "NewRadarPanel" ? display.GetComponent<NewRadarDisplay>() : display.GetComponent<NewAsdeDisplay>();
+            SetField(script, "bg", bg); SetField(script, "dragger", dragger);
+        }
+        Make("UI/Panels/Panel_Toolbar/newRadarScreens/radarOverlayDisplays/radar:AdjustRadar");
+        Make("UI/Panels/Panel_Toolbar/newRadarScreens/radarOverlayDisplays/asde:AdjustASDE");
+        Make("Lightning:Lightning,Light");
+        Make("MiniMap:MiniMap"); Make("MiniMapASDE:MiniMapASDE");
     }
 
     static GameObject Vehicle(string path, string type, float x, float z)
@@ -227,7 +273,8 @@ public static partial class Scenes
     {
         string path = "[prefabs]/" + name;
         GameObject go = Make(path + ":Aircraft,AudioSource");
-        Make(path + "/PilotCam:Camera").GetComponent<Camera>().enabled = false;
+        GameObject pilotCam = Make(path + "/PilotCam:Camera");
+        pilotCam.GetComponent<Camera>().enabled = false; pilotCam.tag = "MainCamera";
         Make(path + "/radar:MeshRenderer"); Make(path + "/asde:MeshRenderer"); Make(path + "/asdeGreen:MeshRenderer"); Object(path + "/drop");
         var aircraft = go.GetComponent<Aircraft>();
         foreach (string child in new[] { "engine_fire", "cabin_fire", "smoke", "chute1", "chute2", "chute3", "chute4" })
