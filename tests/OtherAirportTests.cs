@@ -162,7 +162,7 @@ public class OtherAirportTests : IDisposable
     [Fact]
     public void HongKong()
     {
-        Start("selectLevel7", "trafficPatternA", "HongKong", 2);
+        Start("selectLevel7", "trafficPatternA", "HongKong", 3);
         DepartureAndArrival("HK", new[] { 1, 3, 4, 5, 7, 8, 9, 11 });
     }
 
