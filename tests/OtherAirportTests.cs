@@ -48,7 +48,7 @@ public class OtherAirportTests : IDisposable
     /// One departure from its gate and the first arrival, each to its end, as a controller clears
     /// them: a crossing when it holds for the other runway, the takeoff at the hold short line.
     /// </summary>
-    void DepartureAndArrival(string code, int[] parkedGates)
+    void DepartureAndArrival(string code, int[] parkedGates, bool sendOthersAround = false)
     {
         Aircraft[] parked = Active.Where(a => a.flightPhase == FlightPhase.requestingTaxi).ToArray();
         Assert.Equal(parkedGates, parked.Select(a => a.gate).OrderBy(g => g));
@@ -67,6 +67,8 @@ public class OtherAirportTests : IDisposable
         for (int s = 0; s < 900 && !(departed && arrived); s++)
         {
             player.Wait(1);
+            // Where all runways cross at one point, every other arrival on final goes around.
+            if (sendOthersAround) foreach (Aircraft a in Active.Where(a => a != arrival && a.flightPhase == FlightPhase.final)) Order(a, "g");
             foreach (Aircraft a in new[] { departure, arrival }.Where(a => a.gameObject.activeSelf && !a.airborne))
             {
                 // A controller acts on an aircraft that has stood for 3 s: held by traffic, at a
@@ -125,9 +127,8 @@ public class OtherAirportTests : IDisposable
     [Fact]
     public void Chicago()
     {
-        // Loads and runs; the full arrival and departure are not yet reliable here (see the report).
         Start("selectLevel2", "trafficPatternB", "Chicago", 2);
-        LoadsAndEveryRouteClassBuilds("CH", new[] { 1, 3, 4, 5, 7, 8, 9, 11 });
+        DepartureAndArrival("CH", new[] { 1, 3, 4, 5, 7, 8, 9, 11 }, sendOthersAround: true);
     }
 
     [Fact]
