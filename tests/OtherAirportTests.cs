@@ -48,7 +48,7 @@ public class OtherAirportTests : IDisposable
     /// One departure from its gate and the first arrival, each to its end, as a controller clears
     /// them: a crossing when it holds for the other runway, the takeoff at the hold short line.
     /// </summary>
-    void DepartureAndArrival(string code, int[] parkedGates, bool sendOthersAround = false)
+    void DepartureAndArrival(string code, int[] parkedGates, bool sendOthersAround = false, int runway = 1)
     {
         Aircraft[] parked = Active.Where(a => a.flightPhase == FlightPhase.requestingTaxi).ToArray();
         Assert.Equal(parkedGates, parked.Select(a => a.gate).OrderBy(g => g));
@@ -58,7 +58,7 @@ public class OtherAirportTests : IDisposable
         Vector3 Screen(Aircraft a) => Camera.main.WorldToScreenPoint(a.transform.position);
         Aircraft departure = parked.OrderByDescending(a => Active.Where(b => b != a).Min(b => (Screen(b) - Screen(a)).magnitude)).First();
         player.Click(Camera.main.WorldToScreenPoint(departure.transform.position), 0);
-        player.Do("call:AircraftPanel.assignTaxi_1");
+        player.Do("call:AircraftPanel.assignTaxi_" + runway);
         Assert.Equal(departure.gameObject, UnityEngine.Object.FindObjectOfType<clickScript>().activePlane);
         Assert.StartsWith("Path_" + code + "_Dep_", departure.aircraftPath.GetType().Name);
 
@@ -90,17 +90,6 @@ public class OtherAirportTests : IDisposable
         Assert.InRange(arrival.gate, 1, 12);
         Assert.Equal(0, Engine.ExceptionCount);
         EveryRouteClassBuildsItsList(code, arrival);
-    }
-
-    void LoadsAndEveryRouteClassBuilds(string code, int[] parkedGates)
-    {
-        Aircraft[] parked = Active.Where(a => a.flightPhase == FlightPhase.requestingTaxi).ToArray();
-        Assert.Equal(parkedGates, parked.Select(a => a.gate).OrderBy(g => g));
-        Assert.StartsWith("Path_" + code + "_Arr_", Active.Single(a => a.airborne).aircraftPath.GetType().Name);
-        player.Wait(120);
-        Assert.True(Stats.sessionLandings >= 1);
-        Assert.Equal(0, Engine.ExceptionCount);
-        EveryRouteClassBuildsItsList(code, parked[0]);
     }
 
     /// <summary>
@@ -141,9 +130,8 @@ public class OtherAirportTests : IDisposable
     [Fact]
     public void Toronto()
     {
-        // Loads and runs; the full arrival and departure are not yet reliable here (see the report).
         Start("selectLevel4", "trafficPatternB", "Toronto", 2);
-        LoadsAndEveryRouteClassBuilds("YZ", new[] { 1, 3, 4, 5, 7, 8, 9, 11 });
+        DepartureAndArrival("YZ", new[] { 1, 3, 4, 5, 7, 8, 9, 11 }, sendOthersAround: true, runway: 2);
     }
 
     [Fact]
