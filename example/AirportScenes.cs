@@ -72,8 +72,6 @@ public static partial class Scenes
         "changeArrowDirectionDown holdForOther1 pastHoldForOther1 holdForOther2 pastHoldForOther2 holdForOther3 pastHoldForOther3 holdForOther4 pastHoldForOther4").Split(' ');
     static IEnumerable<string> AllMarkers(int gates) =>
         Enumerable.Range(1, gates).SelectMany(i => new[] { "gateAlign" + i, "gateStop" + i, "pushbackStop" + i });
-    /// <summary>Inspector fields the airport scenes leave empty: what the code sets while it plays (the aircraft whose panel is open).</summary>
-    static readonly HashSet<string> LeftEmpty = new HashSet<string> { "Main.aircraftWithOpenPanel", "Main.aircraftWithPanelToBeRefreshed", "AircraftPanel.aircraft" };
     /// <summary>Where a marker that no route passes stands.</summary>
     static readonly Vector3 OffRoute = new Vector3(30000f, 0f, 30000f);
 

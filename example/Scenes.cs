@@ -167,7 +167,6 @@ public static partial class Scenes
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (!(f.IsPublic || f.IsDefined(typeof(SerializeField))) || f.IsDefined(typeof(NonSerializedAttribute))) continue;
-                    if (LeftEmpty.Contains(t.Name + "." + f.Name)) continue;
                     if (f.GetValue(script) is UnityEngine.Object o && o) continue;
                     object value = Placeholder(f.Name, f.FieldType, scripts);
                     if (value != null) f.SetValue(script, value);

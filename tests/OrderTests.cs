@@ -122,7 +122,9 @@ public class OrderTests : IDisposable
         Aircraft departure = Active.First(a => a.gate == 1);
         Pick(departure);
         player.Do("call:AircraftPanel.assignTaxi_1");
-        RunUntil(() => departure.speed == 0 && departure.aircraftPath.holdShortLine.expired, 150);
+        // Cleared as a controller clears it: held short until no arrival is on final.
+        FlightPhase[] approach = { FlightPhase.final, FlightPhase.flare };
+        RunUntil(() => departure.speed == 0 && departure.aircraftPath.holdShortLine.expired && !Active.Any(a => approach.Contains(a.flightPhase)), 300);
         Pick(departure);
         player.Do("key:t");
         RunUntil(() => departure.flightPhase == FlightPhase.takeoff && departure.speed > 30, 60);
