@@ -14,18 +14,26 @@ public class AirportTests : IDisposable
     KingstonJamaica airport;
     int exceptionsBefore;
 
-    void StartLondonCity(string patternButton)
+    /// <summary>Through the menus from Intro to London City, continuous play, on the given PlayerPrefs file
+    /// (the tutorial on first play only).</summary>
+    public static KingstonJamaica ToLondonCity(Player player, string prefs, string patternButton)
     {
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"));
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
         player.Start();
         foreach (string action in new[] { "call:selectChooseLevel", "call:GotIt", "call:selectLevel1", "call:" + patternButton, "call:selectContinuousPlay" })
         {
+            if (action == "call:GotIt" && Engine.ActiveSceneName != "Tutorial") continue;
             player.Do(action);
             player.Wait(1);
         }
         Assert.Equal("LondonCity", Engine.ActiveSceneName);
-        airport = UnityEngine.Object.FindObjectOfType<KingstonJamaica>();
         player.Wait(1);
+        return UnityEngine.Object.FindObjectOfType<KingstonJamaica>();
+    }
+
+    void StartLondonCity(string patternButton)
+    {
+        airport = ToLondonCity(player, System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"), patternButton);
         exceptionsBefore = Engine.ExceptionCount;
     }
 

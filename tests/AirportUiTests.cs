@@ -20,17 +20,7 @@ public class AirportUiTests : IDisposable
     /// <summary>Through the menus to London City, runway 09, continuous play (the tutorial on first play only).</summary>
     void StartLondonCity()
     {
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
-        player.Start();
-        foreach (string action in new[] { "call:selectChooseLevel", "call:GotIt", "call:selectLevel1", "call:trafficPatternB", "call:selectContinuousPlay" })
-        {
-            if (action == "call:GotIt" && Engine.ActiveSceneName != "Tutorial") continue;
-            player.Do(action);
-            player.Wait(1);
-        }
-        Assert.Equal("LondonCity", Engine.ActiveSceneName);
-        airport = UnityEngine.Object.FindObjectOfType<KingstonJamaica>();
-        player.Wait(1);
+        airport = AirportTests.ToLondonCity(player, prefs, "trafficPatternB");
         exceptionsBefore = Engine.ExceptionCount;
     }
 

@@ -18,17 +18,8 @@ public class OrderTests : IDisposable
 
     void StartLondonCity(string patternButton)
     {
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"));
-        player.Start();
-        foreach (string action in new[] { "call:selectChooseLevel", "call:GotIt", "call:selectLevel1", "call:" + patternButton, "call:selectContinuousPlay" })
-        {
-            player.Do(action);
-            player.Wait(1);
-        }
-        Assert.Equal("LondonCity", Engine.ActiveSceneName);
-        airport = UnityEngine.Object.FindObjectOfType<KingstonJamaica>();
+        airport = AirportTests.ToLondonCity(player, System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json"), patternButton);
         main = UnityEngine.Object.FindObjectOfType<Main>();
-        player.Wait(1);
         exceptionsBefore = Engine.ExceptionCount;
     }
 
