@@ -57,7 +57,8 @@ public static partial class Scenes
             Slider rate = UI("Canvas/emergenciesOption/emergenciesSlider").AddComponent<Slider>();
             rate.maxValue = 3;
             rate.wholeNumbers = true;
-            Script<UIControl_ChooseGameMode>("UIControl");
+            UIControl_ChooseGameMode control = Script<UIControl_ChooseGameMode>("UIControl");
+            rate.onValueChanged.AddListener(_ => control.EmergenciesAdjust());
             Children("Canvas", "Back", "BuildingTraffic", "ContinuousPlay", "Move100", "Panel", "TimeTrial", "TimeTrial20", "emergencies",
                 "header", "noEmergencies").AddComponent<mobile_choose_game_mode>();
         },

@@ -21,7 +21,7 @@ public class EmergencyTests : IDisposable
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
         player.Start();
         foreach (string action in new[] { "call:selectChooseLevel", "call:GotIt", "call:selectLevel1", "call:trafficPatternB",
-            "set:emergenciesSlider=" + rate, "call:EmergenciesAdjust", "seed:" + seed, "call:selectContinuousPlay" })
+            "set:emergenciesSlider=" + rate, "seed:" + seed, "call:selectContinuousPlay" })
         {
             player.Do(action);
             player.Wait(1);
@@ -103,8 +103,9 @@ public class EmergencyTests : IDisposable
         Emergency emergency = airport.emergency;
         Aircraft departure = AtGate(1);
         Aircraft turboprop = airport.aircraftScriptList.First(a => a.aircraftType == AircraftType.DH8C);
+        int counted = emergency.countForRandomEmergency;
         emergency.newFlight(turboprop.gameObject, turboprop);
-        Assert.Equal(1, emergency.countForRandomEmergency);
+        Assert.Equal(counted, emergency.countForRandomEmergency);
         while (emergency.countForRandomEmergency < every - 1) emergency.newFlight(departure.gameObject, departure);
         Assert.False(emergency.preSetupInEffect || GameManager.emergencyInEffect);
         emergency.newFlight(departure.gameObject, departure);

@@ -130,7 +130,7 @@ public class MenuTests
         run.Do("call:selectChooseLevel", "call:GotIt", "wait:0.1", "call:selectLevel1", "wait:0.1", "call:trafficPatternB");
         Assert.Equal(GameManager.TrafficPattern.PatternA, GameManager.trafficPattern); // the buttons' mapping, as written
         Assert.Equal("ChooseGameMode", run.Scene);
-        run.Do("set:emergenciesSlider=3", "call:EmergenciesAdjust");
+        run.Do("set:emergenciesSlider=3");
         Assert.True(run.Shows("MAX"));
         Assert.Equal(3, GameManager.emergencyRate);
         Player.Call("selectTimeTrial20");
@@ -138,6 +138,7 @@ public class MenuTests
         run.Do("wait:0.1");
         Assert.Equal(GameMode.timeTrial20, GameManager.gameMode);
         Assert.Equal("LondonCity", run.Scene);
+        Assert.Equal(3, GameManager.emergencyRate);
 
         var modes = new[] { ("selectContinuousPlay", GameMode.continuousPlay), ("selectBuildingTraffic", GameMode.buildingTraffic),
             ("selectTimeTrial", GameMode.timeTrial), ("selectMove100", GameMode.move100), ("selectFire", GameMode.fire), ("selectLargeFire", GameMode.largeFire) };
