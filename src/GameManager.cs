@@ -190,7 +190,7 @@ public class GameManager : MonoBehaviour
                     case GameMode.move100:
                         // The move-100 branch keeps elapsed time rather than a movement count, so
                         // it is compared differently from the other modes.
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("boston_m100"))
                         {
                             PlayerPrefs.SetFloat("boston_m100",
@@ -236,7 +236,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("losangeles_m100"))
                         {
                             PlayerPrefs.SetFloat("losangeles_m100",
@@ -284,7 +284,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("castlegar_m100"))
                         {
                             PlayerPrefs.SetFloat("castlegar_m100",
@@ -328,7 +328,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("kingston_m100"))
                         {
                             PlayerPrefs.SetFloat("kingston_m100",
@@ -372,7 +372,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("newyork_m100"))
                         {
                             PlayerPrefs.SetFloat("newyork_m100",
@@ -416,7 +416,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("rockymt_m100"))
                         {
                             PlayerPrefs.SetFloat("rockymt_m100",
@@ -461,7 +461,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("ontario_m100"))
                         {
                             PlayerPrefs.SetFloat("ontario_m100",
@@ -505,7 +505,7 @@ public class GameManager : MonoBehaviour
                         break;
 
                     case GameMode.move100:
-                        if ((100000 - Stats.sessionTimeElapsed) >
+                        if (score >= 100 && (100000 - Stats.sessionTimeElapsed) >
                             PlayerPrefs.GetFloat("vancouver_m100"))
                         {
                             PlayerPrefs.SetFloat("vancouver_m100",

@@ -20,18 +20,20 @@ public class SlipTests
     }
 
     [Fact]
-    public void SaveScoreKeepsTheFastestMove100TimeInvertedAtEveryAirport()
+    public void SaveScoreKeepsTheFastestMove100TimeInvertedAtEveryAirportOnlyFromAHundredMovements()
     {
         GameManager.gameMode = GameMode.move100;
+        Stats.sessionTakeoffs = 0;
         var keys = new[] { (Airport.Boston, "boston_m100"), (Airport.LosAngeles, "losangeles_m100"), (Airport.Castlegar, "castlegar_m100"),
             (Airport.KingstonJamaica, "kingston_m100"), (Airport.LaGuardia, "newyork_m100"), (Airport.RockyMountain, "rockymt_m100"),
             (Airport.TorontoIsland, "ontario_m100"), (Airport.Vancouver, "vancouver_m100") };
         foreach (var (airport, key) in keys)
         {
             GameManager.airport = airport;
-            foreach (float seconds in new[] { 300f, 400f })
+            foreach (var (seconds, landings) in new[] { (200f, 99), (300f, 100), (400f, 100) })
             {
                 Stats.sessionTimeElapsed = seconds;
+                Stats.sessionLandings = landings;
                 GameManager.saveScore();
             }
             Assert.Equal(100000f - 300f, PlayerPrefs.GetFloat(key));
