@@ -24,7 +24,8 @@ public class CameraScript : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        cameraSlider = GameObject.Find("cameraSlider").GetComponent<Slider>();
+        GameObject sliderObject = GameObject.Find("cameraSlider");
+        cameraSlider = sliderObject != null ? sliderObject.GetComponent<Slider>() : null;
         cam = transform.GetComponent<Camera>();
         main = GameObject.Find("main").GetComponent<Main>();
 
@@ -91,23 +92,26 @@ public class CameraScript : MonoBehaviour
             lastPosition = Input.mousePosition;
 
         }
-        // lastPosition is only set on the press frame, so the early returns below leave it stale;
-        // the first frame after one can jump by the whole accumulated delta.
+        // lastPosition is set on the press frame and on frames blocked by pinch, radar drag or the
+        // drawer area, so panning resumes from the current pointer position.
         if (Input.GetMouseButton(0))
         {
             if (noPan)
             {
+                lastPosition = Input.mousePosition;
                 return;
             }
 
             if (main.suspendPanForRadarDrag)
             {
+                lastPosition = Input.mousePosition;
                 return;
             }
 
             //don't drag while we're swiping the card drawer out
             if (Input.mousePosition.x < 40 && Input.mousePosition.y < 300 )
             {
+                lastPosition = Input.mousePosition;
                 return;
             }
 
