@@ -31,7 +31,8 @@ public class CameraScriptSky : MonoBehaviour {
     void Start () {
 
         cam = transform.GetComponent<Camera>();
-        cameraSlider = GameObject.Find("cameraSlider").GetComponent<Slider>();
+        GameObject sliderObject = GameObject.Find("cameraSlider");
+        cameraSlider = sliderObject != null ? sliderObject.GetComponent<Slider>() : null;
         main = GameObject.Find("main").GetComponent<Main>();
 
 
@@ -229,16 +230,19 @@ public class CameraScriptSky : MonoBehaviour {
             {
                 if (noPan)
                 {
+                    lastPosition = Input.mousePosition;
                     return;
                 }
                 if (main.suspendPanForRadarDrag)
                 {
+                    lastPosition = Input.mousePosition;
                     return;
                 }
 
                 //don't drag while we're swiping the card drawer out
                 if (Input.mousePosition.x < 40 && Input.mousePosition.y < 300)
                 {
+                    lastPosition = Input.mousePosition;
                     return;
                 }
 
