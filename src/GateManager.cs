@@ -229,6 +229,7 @@ public class GateManager : MonoBehaviour
 
         // The head of the queue is passed to assignAvailableGate before RemoveAt(0); if all gates
         // are still taken there, it is added again at the back and then the head entry is removed.
+        waitingAircraftSingleApron.RemoveAll(a => a == null);
         if((waitingAircraftSingleApron.Count > 0) && (waitingAircraftSingleApron[0] != null))
         {
             print("sdf");
@@ -247,6 +248,7 @@ public class GateManager : MonoBehaviour
             return;
         }
 
+        waitingAircraftSingleApron.RemoveAll(a => a == null);
         if ((waitingAircraftSingleApron.Count > 0) && (waitingAircraftSingleApron[0] != null))
         {
             print("qgk");
