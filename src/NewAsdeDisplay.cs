@@ -76,6 +76,7 @@ public class NewAsdeDisplay : MonoBehaviour
 
            rt.sizeDelta = new Vector2(PlayerPrefs.GetFloat("savedAsdeSizeDeltaX"),PlayerPrefs.GetFloat("savedAsdeSizeDeltaY"));
            bgrt.sizeDelta = rt.sizeDelta;
+           scaleUp = rt.sizeDelta.x;
 
            dragger.transform.localPosition = new Vector3(-rt.rect.width/2,rt.rect.height/2,0);
       }
