@@ -82,6 +82,7 @@ public class NewRadarDisplay : MonoBehaviour {
 			transform.position = new Vector3 (PlayerPrefs.GetFloat ("savedRadarX"), PlayerPrefs.GetFloat ("savedRadarY"), 0f);
 			bg.transform.position = transform.position;
 			rt.sizeDelta = new Vector2 (PlayerPrefs.GetFloat ("savedRadarSizeDeltaX"), PlayerPrefs.GetFloat ("savedRadarSizeDeltaY"));
+			scaleUp = rt.sizeDelta.x;
 			bgrt.sizeDelta = rt.sizeDelta;
 			// Keeps the resize handle at the panel's top-left corner.
 			dragger.transform.localPosition = new Vector3 ((-rt.rect.width / 2.0f), rt.rect.height / 2.0f, 0f);
