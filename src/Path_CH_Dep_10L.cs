@@ -186,7 +186,7 @@ public class Path_CH_Dep_10L : AircraftPath
 		holdForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.gameObject.name);
 		
 		pathPoint = GameObject.Find (path + "/pastHoldForOther2").transform;
-		pastHoldForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.gameObject.name);
+		pastHoldForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.gameObject.name);
 
 		pathPoint = GameObject.Find (path + "/holdForOther3").transform;
 		holdForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.gameObject.name);
@@ -264,7 +264,7 @@ public class Path_CH_Dep_10L : AircraftPath
 		// This array fixes the order from the first turn to the chosen exit.
 		Waypoint[] wm = new Waypoint[] 
 		{
-			turn1, holdForOther3, holdForOther3, turn2, turn3, holdShortLine, pastHoldShortLine, turnToLineUp, lineUp, accelerate, rotate_s, rotate_m, rotate_l, departureTurn, endOfPath
+			turn1, holdForOther3, pastHoldForOther3, turn2, turn3, holdShortLine, pastHoldShortLine, turnToLineUp, lineUp, accelerate, rotate_s, rotate_m, rotate_l, departureTurn, endOfPath
 		};
 
 		waypointList.AddRange (wm);
