@@ -156,10 +156,8 @@ public class Path_CH_Dep_15 : AircraftPath {
 		pathPoint = GameObject.Find (path + "/holdForOther2").transform;
 		holdForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find (path + "/pastHoldForOther2").transform;
-		// The object pastHoldForOther2 is stored into pastHoldForOther3, and the next assignment
-		// to pastHoldForOther3 replaces that value. After Awake, pastHoldForOther2 keeps whatever
-		// value it had before.
-		pastHoldForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		// The object pastHoldForOther2 is stored into pastHoldForOther2.
+		pastHoldForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find (path + "/holdForOther3").transform;
 		holdForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find (path + "/pastHoldForOther3").transform;
