@@ -163,9 +163,9 @@ public class Path_HK_Dep_25R : AircraftPath {
 		pathPoint = GameObject.Find(path+"/holdForOther2").transform;
 		holdForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find(path+"/pastHoldForOther2").transform;
-		// The pastHoldForOther2 marker is written into pastHoldForOther3, which the next pair then
-		// overwrites with the pastHoldForOther3 marker.
-		pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		// The pastHoldForOther2 marker is written into pastHoldForOther2, as with the other
+		// hold-for-other pairs.
+		pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find(path+"/holdForOther3").transform;
 		holdForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find(path+"/pastHoldForOther3").transform;
