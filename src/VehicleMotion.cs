@@ -81,13 +81,13 @@ public class VehicleMotion : MonoBehaviour
     {
         if (moving)
         {
-            transform.Translate(Vector3.forward * Time.deltaTime * vehicleSpeed);
-            wheel1.transform.Rotate(wheelSpeed * Time.deltaTime, 0, 0);
-            wheel2.transform.Rotate(wheelSpeed * Time.deltaTime, 0, 0);
+            transform.Translate(Vector3.forward * 0.03f * vehicleSpeed);
+            wheel1.transform.Rotate(wheelSpeed * 0.03f, 0, 0);
+            wheel2.transform.Rotate(wheelSpeed * 0.03f, 0, 0);
             if(wheel3 != null)
-             {  wheel3.transform.Rotate(wheelSpeed * Time.deltaTime, 0, 0);}
+             {  wheel3.transform.Rotate(wheelSpeed * 0.03f, 0, 0);}
             if (wheel4 != null)
-            { wheel4.transform.Rotate(wheelSpeed * Time.deltaTime, 0, 0); }
+            { wheel4.transform.Rotate(wheelSpeed * 0.03f, 0, 0); }
         }
     }
 }
