@@ -230,7 +230,7 @@ public class Path_HK_Dep_07L : AircraftPath
         holdForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
         pathPoint = UnityEngine.GameObject.Find (path + "/pastHoldForOther2").transform;
-        pastHoldForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pastHoldForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
         pathPoint = UnityEngine.GameObject.Find (path + "/holdForOther3").transform;
         holdForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);

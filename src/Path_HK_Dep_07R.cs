@@ -254,7 +254,7 @@ public class Path_HK_Dep_07R : AircraftPath {
 		holdForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
 		pathPoint = GameObject.Find(path+"/pastHoldForOther2").transform;
-		pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
 		
 		

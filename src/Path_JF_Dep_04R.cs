@@ -137,7 +137,7 @@ public class Path_JF_Dep_04R : AircraftPath {
 		pathPoint = UnityEngine.GameObject.Find (path + "/holdForOther2").transform;
 		holdForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = UnityEngine.GameObject.Find (path + "/pastHoldForOther2").transform;
-		pastHoldForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		pastHoldForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = UnityEngine.GameObject.Find (path + "/holdForOther3").transform;
 		holdForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = UnityEngine.GameObject.Find (path + "/pastHoldForOther3").transform;

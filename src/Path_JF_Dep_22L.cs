@@ -182,7 +182,7 @@ public class Path_JF_Dep_22L : AircraftPath {
 		holdForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		
 		pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
-		pastHoldForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		pastHoldForOther2 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		
 		pathPoint = GameObject.Find(path + "/holdForOther3").transform;
 		holdForOther3 = new Waypoint (pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);

@@ -134,10 +134,8 @@ public class Path_JF_Dep_31R : AircraftPath {
         this.pastHoldForOther1 = new Waypoint (pathPoint.position.x, this.aircraft.elevation, pathPoint.position.z, pathPoint.name);
         pathPoint = GameObject.Find (this.path + "/holdForOther2").transform;
         this.holdForOther2 = new Waypoint (pathPoint.position.x, this.aircraft.elevation, pathPoint.position.z, pathPoint.name);
-        // The point named pastHoldForOther2 goes into pastHoldForOther3, and line 127 then
-        // overwrites that field. Only the pastHoldForOther3 marker's position reaches the route.
         pathPoint = GameObject.Find (this.path + "/pastHoldForOther2").transform;
-        this.pastHoldForOther3 = new Waypoint (pathPoint.position.x, this.aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        this.pastHoldForOther2 = new Waypoint (pathPoint.position.x, this.aircraft.elevation, pathPoint.position.z, pathPoint.name);
         pathPoint = GameObject.Find (this.path + "/holdForOther3").transform;
         this.holdForOther3 = new Waypoint (pathPoint.position.x, this.aircraft.elevation, pathPoint.position.z, pathPoint.name);
         pathPoint = GameObject.Find (this.path + "/pastHoldForOther3").transform;

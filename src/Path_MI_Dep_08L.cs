@@ -219,13 +219,11 @@ public class Path_MI_Dep_08L : AircraftPath
 		holdForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
     
         pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
-		pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
     
         pathPoint = GameObject.Find(path + "/holdForOther3").transform;
 		holdForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
-        // This assignment runs after the one above, so pastHoldForOther3 ends up at the position
-        // of the pastHoldForOther3 marker.
         pathPoint = GameObject.Find(path + "/pastHoldForOther3").transform;
 		pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 

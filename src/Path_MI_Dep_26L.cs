@@ -277,7 +277,7 @@ public class Path_MI_Dep_26L : AircraftPath {
 
         pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
 
-        pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
         pathPoint = GameObject.Find(path + "/holdForOther3").transform;
 

@@ -287,10 +287,7 @@ public class Path_MI_Dep_30 : AircraftPath {
             aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
         pathPoint = GameObject.Find (path + "/pastHoldForOther2").transform;
-        // This assignment stores the pastHoldForOther2 marker in pastHoldForOther3, and the
-        // assignment after holdForOther3 then overwrites it; pastHoldForOther2 is never assigned
-        // in this method.
-        pastHoldForOther3 = new Waypoint(pathPoint.position.x,
+        pastHoldForOther2 = new Waypoint(pathPoint.position.x,
             aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
         pathPoint = GameObject.Find (path + "/holdForOther3").transform;

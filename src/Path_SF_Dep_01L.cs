@@ -128,7 +128,7 @@ public class Path_SF_Dep_01L : AircraftPath
 		pathPoint = GameObject.Find(path + "/holdForOther2").transform;
 		holdForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 		pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
-		pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+		pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
 
 		pathPoint = GameObject.Find(path + "/holdForOther3").transform;
 		holdForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);

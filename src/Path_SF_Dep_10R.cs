@@ -132,10 +132,8 @@ public class Path_SF_Dep_10R : AircraftPath {
         pathPoint = GameObject.Find(path + "/holdForOther2").transform;
         holdForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
         pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
-        // The point found under "pastHoldForOther2" is stored in pastHoldForOther3, and the
-        // assignment four lines below replaces it, so pastHoldForOther2 is not set anywhere in
-        // this class. None of the three hold pairs is added to waypointList here.
-        pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
+        // None of the three hold pairs is added to waypointList here.
+        pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
         pathPoint = GameObject.Find(path + "/holdForOther3").transform;
         holdForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation, pathPoint.position.z, pathPoint.name);
         pathPoint = GameObject.Find(path + "/pastHoldForOther3").transform;

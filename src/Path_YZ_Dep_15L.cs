@@ -279,7 +279,7 @@ public class Path_YZ_Dep_15L : AircraftPath
             pathPoint.position.z, pathPoint.name);
 
         pathPoint = GameObject.Find(path + "/pastHoldForOther2").transform;
-        pastHoldForOther3 = new Waypoint(pathPoint.position.x, aircraft.elevation,
+        pastHoldForOther2 = new Waypoint(pathPoint.position.x, aircraft.elevation,
             pathPoint.position.z, pathPoint.name);
 
         pathPoint = GameObject.Find(path + "/holdForOther3").transform;
