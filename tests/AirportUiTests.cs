@@ -98,6 +98,10 @@ public class AirportUiTests : IDisposable
         foreach (string action in new[] { "move:700,500", "press:mouse0", "move:800,540", "release:mouse0" }) player.Do(action);
         Assert.Equal(2f - 35f + 360f, tower.eulerAngles.y, 3);
         Assert.Equal(14f, tower.eulerAngles.x, 3);
+        // A drag held in the card drawer's corner turns nothing there, and turns on from where it leaves it.
+        foreach (string action in new[] { "move:20,100", "press:mouse0", "move:30,250", "move:130,250", "release:mouse0" }) player.Do(action);
+        Assert.Equal(2f - 70f + 360f, tower.eulerAngles.y, 3);
+        Assert.Equal(14f, tower.eulerAngles.x, 3);
         player.Do("scroll:0.5");
         Assert.Equal(50f, Camera.main.fieldOfView, 3);
         Assert.Equal(50f, Find<Slider>("cameraSlider").value, 3);
@@ -185,6 +189,12 @@ public class AirportUiTests : IDisposable
             Assert.Equal(new Vector2(330f, 330f), ((RectTransform)asde.transform).sizeDelta);
             Assert.Equal(0.10275984f * 330f / 350f, asde.scaler, 5);
         }
+        // A corner drag after the restart resizes from the restored size.
+        foreach (string action in new[] { "move:805,495", "call:NewRadarDisplay.down_tl", "move:705,595", "call:NewRadarDisplay.drag_tl",
+            "move:405,445", "call:NewAsdeDisplay.down_tl", "move:305,545", "call:NewAsdeDisplay.drag_tl" })
+            player.Do(action);
+        Assert.Equal(new Vector2(430f, 430f), ((RectTransform)radar.transform).sizeDelta);
+        Assert.Equal(new Vector2(370f, 370f), ((RectTransform)asde.transform).sizeDelta);
         Assert.Equal(0, NewExceptions());
     }
 
