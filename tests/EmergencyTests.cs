@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 4 jobs 8 and 12 at London City from the start: emergencies at the rate chosen in
+/// London City from the start: emergencies at the rate chosen in
 /// ChooseGameMode, with the fire trucks; the awards that reach the Steam stand-in.
 /// </summary>
 public class EmergencyTests : IDisposable

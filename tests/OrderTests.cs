@@ -5,8 +5,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// London City from the start: the orders of the aircraft panel and of Main's keys (issue 4 job 4),
-/// and the ways to pick an aircraft (job 5). The pattern screen's button "trafficPatternB" sets
+/// London City from the start: the orders of the aircraft panel and of Main's keys, and the ways
+/// to pick an aircraft. The pattern screen's button "trafficPatternB" sets
 /// runway 09, "trafficPatternA" runway 27.
 /// </summary>
 public class OrderTests : IDisposable

@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The rules that issue 6's slips broke: each test fails if its slip comes back.</summary>
+/// <summary>Rules that slips in the code once broke: each test fails if its slip comes back.</summary>
 public class SlipTests
 {
     public SlipTests()
