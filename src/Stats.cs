@@ -14,8 +14,8 @@ public class Stats : MonoBehaviour {
 
     public static float sessionScore;
     /// <summary>
-    /// Starts at 0.5, but reset() sets it to 0, so a new session after a reset begins lower than
-    /// the first one.
+    /// Starts at 0.5, but the airport's Start calls reset(), which sets it to 0, so every session
+    /// begins at 0.
     /// </summary>
     public static float sessionSanity = 0.5f;
     public static float sessionLandings;
