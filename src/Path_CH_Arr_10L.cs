@@ -247,8 +247,8 @@ public class Path_CH_Arr_10L : AircraftPath
     /// <summary>
     /// Appends the taxi route from the runway to aircraft.gate. Every gate starts at outer18. Gates
     /// 4 and up go through the inner points in order, with each higher gate up to 8 adding one
-    /// more; gate 9 takes gate 8's run, and gates 10 to 12 leave after inner5. A gate outside 1 to 12 matches no case and adds
-    /// nothing, so the list ends at parkingQueue.
+    /// more; gate 9 takes gate 8's run, and gates 10 to 12 leave after inner5. A gate outside 1 to
+    /// 12 matches no case and adds nothing, so the list ends at parkingQueue.
     /// </summary>
     public override void addGateWaypoints()
     {
