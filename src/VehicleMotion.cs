@@ -15,6 +15,7 @@ public class VehicleMotion : MonoBehaviour
     private float wheelSpeed = 300f;
     private bool moving;
     private float travelTime = 10f;
+    private const float stepTime = 0.03f;
 
     private Vector3 startPos;
     private Vector3 startRot;
@@ -23,7 +24,7 @@ public class VehicleMotion : MonoBehaviour
     {
         startPos = transform.position;
         startRot = transform.eulerAngles;
-        InvokeRepeating("UpdateTest", 0.03f, 0.03f);
+        InvokeRepeating("UpdateTest", stepTime, stepTime);
         // FindDeepChild results are dereferenced directly, so a missing "wheel1" or "wheel2" child
         // throws here.
         wheel1 =TransformDeepChildExtension.FindDeepChild(transform, "wheel1").gameObject;
@@ -81,13 +82,13 @@ public class VehicleMotion : MonoBehaviour
     {
         if (moving)
         {
-            transform.Translate(Vector3.forward * 0.03f * vehicleSpeed);
-            wheel1.transform.Rotate(wheelSpeed * 0.03f, 0, 0);
-            wheel2.transform.Rotate(wheelSpeed * 0.03f, 0, 0);
+            transform.Translate(Vector3.forward * stepTime * vehicleSpeed);
+            wheel1.transform.Rotate(wheelSpeed * stepTime, 0, 0);
+            wheel2.transform.Rotate(wheelSpeed * stepTime, 0, 0);
             if(wheel3 != null)
-             {  wheel3.transform.Rotate(wheelSpeed * 0.03f, 0, 0);}
+             {  wheel3.transform.Rotate(wheelSpeed * stepTime, 0, 0);}
             if (wheel4 != null)
-            { wheel4.transform.Rotate(wheelSpeed * 0.03f, 0, 0); }
+            { wheel4.transform.Rotate(wheelSpeed * stepTime, 0, 0); }
         }
     }
 }
