@@ -21,8 +21,7 @@ public class Lightning : MonoBehaviour
     {
         // The int range gives 10 to 29, plus 10, for 20 to 39 s between strikes.
         int nextLight = UnityEngine.Random.Range(10, 30) + 10; // up to 40 secs
-        // If it isn't raining, nothing is rescheduled, so the lightning stops for good until the
-        // object is restarted.
+        // The next strike is scheduled in any weather, so rain that starts later brings lightning.
         if (GameManager.weather == Weather.rain)
         {
             gameObject.SetActive(true);
@@ -30,8 +29,8 @@ public class Lightning : MonoBehaviour
             // Each strike is two flashes of 0.07 s, with the second starting 0.2 s after the
             // first.
             Invoke("SecondFlash", 0.2f);
-            Invoke("LightningOn", nextLight);
         }
+        Invoke("LightningOn", nextLight);
 
     }
     void SecondFlash()

@@ -78,9 +78,17 @@ public class AirportUiTests : IDisposable
         StartLondonCity();
         GameObject lightning = Player.Find("Lightning");
         bool flashed = false;
-        // In sun the first strike finds no rain and the lightning stops; in rain it flashes on.
+        // In sun the strikes find no rain; in rain it flashes on.
         for (int f = 0; f < 30 / Player.FrameTime; f++) { player.Frames(1); flashed |= lightning.activeSelf; }
         Assert.False(flashed);
+        // Rain set later in the same session brings the next strike.
+        player.Do("call:openSettings");
+        Set("weatherSlider=1");
+        player.Do("call:Settings.close");
+        player.Do("call:closeSettings");
+        for (int f = 0; f < 40 / Player.FrameTime && !flashed; f++) { player.Frames(1); flashed |= lightning.activeSelf; }
+        Assert.True(flashed);
+        flashed = false;
         Restart();
         player.Do("call:openSettings");
         Set("weatherSlider=1");

@@ -123,7 +123,7 @@ public class OtherAirportTests : IDisposable
     [Fact]
     public void Miami()
     {
-        Start("selectLevel3", "trafficPatternA", "Miami", 2);
+        Start("selectLevel3", "trafficPatternA", "Miami", 12);
         DepartureAndArrival("MI", new[] { 1, 3, 5, 7, 8 });
     }
 
