@@ -69,7 +69,7 @@ public class SetAircraftProperties : MonoBehaviour
 			ac.decelerationRate = 7.0f;
 			ac.conflictDistance = 35.0f;
 			ac.bumpConflictDistance = 55.0f;
-			ac.noseWheelOffset = new Vector3 (0.0f, 0.0f, 75.0f * ac.transform.localScale.z);
+			ac.noseWheelOffset = new Vector3 (0.0f, 0.0f, 15.0f * ac.transform.localScale.z);
 			ac.gateAngle = -2;
 			ac.typeOfPlane = "B737";
 			break;

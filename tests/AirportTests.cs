@@ -61,6 +61,12 @@ public class AirportTests : IDisposable
         Aircraft[] parked = Active.Where(a => a.flightPhase == FlightPhase.requestingTaxi).ToArray();
         Assert.Equal(new[] { 1, 2, 3 }, parked.Select(a => a.gate).OrderBy(g => g));
         Assert.Single(Active, a => a.airborne);
+        // The tug of a parked B737 or A320 waits at its nose wheel, its offset and 8 ahead of the pivot.
+        foreach (Aircraft jet in parked.Where(a => a.aircraftType == AircraftType.B737 || a.aircraftType == AircraftType.A320))
+        {
+            Vector3 tug = airport.jeepList[jet.gate - 1].transform.position - jet.transform.position;
+            Assert.InRange(new Vector2(tug.x, tug.z).magnitude, 20f, 25f);
+        }
 
         // busyness 5 at London: the next arrival comes 39 to 58 s after the first.
         float interval = airport.currentRandomInstantiateNumber;
