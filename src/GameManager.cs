@@ -92,7 +92,7 @@ public class GameManager : MonoBehaviour
         hideDirectDownloadUpdates = false;
         fullMobileVersion = true;
         enableMASiap = false;
-        screenResAdjustment = Screen.width / 1440;
+        screenResAdjustment = Screen.width / 1440f;
         // A result below 1 is raised to 1, so screens narrower than the reference width are
         // treated as the baseline.
         if (screenResAdjustment < 1)

@@ -243,10 +243,21 @@ public class AirportUiTests : IDisposable
         Assert.Equal(0, NewExceptions());
     }
 
+    [Fact]
+    public void AScreenWiderThanTheReferenceScalesTheCornerCounters()
+    {
+        Environment.SetEnvironmentVariable("UNITY_SCREEN", "2560x1440");
+        StartLondonCity();
+        // 2560 / 1440 = 1.78: the counters stand 20 * 1.78 pixels in from the top right corner.
+        Assert.Equal(2560f - 20f * 16f / 9f, airport.counterCanvas.transform.position.x, 3);
+        Assert.Equal(1440f - 20f * 16f / 9f, airport.counterCanvas.transform.position.y, 3);
+    }
+
     public void Dispose()
     {
         player.Dispose();
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", null);
+        Environment.SetEnvironmentVariable("UNITY_SCREEN", null);
         System.IO.File.Delete(prefs);
     }
 }

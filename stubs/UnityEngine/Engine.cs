@@ -78,7 +78,10 @@ namespace UnityEngine
             objects.Clear(); invocations.Clear(); coroutines.Clear(); pendingDestroys.Clear(); pendingStarts.Clear();
             pendingScene = null; pendingSceneOperation = null; ActiveSceneName = ""; SceneLoader = null; SceneNames.Clear();
             ExceptionCount = 0; QuitRequested = false; FrameCount = 0; Logged = null;
-            Time.Reset(); Input.Reset(); Screen.width = 1440; Screen.height = 900; Resources.Clear();
+            Time.Reset(); Input.Reset(); Resources.Clear();
+            // The window: 1440x900, or the size that UNITY_SCREEN gives, such as "2560x1440".
+            string[] screen = (Environment.GetEnvironmentVariable("UNITY_SCREEN") ?? "1440x900").Split('x');
+            Screen.width = int.Parse(screen[0]); Screen.height = int.Parse(screen[1]);
         }
 
         internal static void Log(string line)
